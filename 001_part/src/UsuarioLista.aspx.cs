@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+using ELMERIA.LogicaNegocio;
+using ELMERIA.EntidadLogica;
+
+public partial class Admin_UsuarioLista : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        ELMERIA.Utiles.Politicas.Establecer(this);
+        if (!this.IsPostBack)
+        {
+            UsersOnlineLabel.Text = Membership.GetNumberOfUsersOnline().ToString();
+            dtgUsuarioBind();
+        }
+    }
+
+    private void dtgUsuarioBind()
+    {
+        try
+        {
+            if (hdnCriterio.Value != "")
+            {
+                if (hdnBuscarPor.Value == "1")
+                {
+                    dtgUsuario.DataSource = Membership.FindUsersByName(hdnCriterio.Value);
+                }
+                else
+                {
+                    dtgUsuario.DataSource = Membership.FindUsersByEmail(hdnCriterio.Value);
+                }
+            }
+            else
+            {
+                dtgUsuario.DataSource = Membership.GetAllUsers();
+            }
+
+            dtgUsuario.DataBind();
+
+            if (dtgUsuario.Items.Count == 0)
+            {
+                tblFooter.Visible = false;
+                dtgUsuario.Visible = false;
+                lblMensaje.Text = "No existen coincidencias";
+            }
+            else
+            {
+                lblTotalRegistros.Text = dtgUsuario.Items.Count.ToString();
+                lblRegistroInicio.Text = (dtgUsuario.PageSize * dtgUsuario.CurrentPageIndex + 1).ToString();
+                lblRegistroFin.Text = (dtgUsuario.PageSize * dtgUsuario.CurrentPageIndex + dtgUsuario.Items.Count).ToString();
+                lblMensaje.Text = "";
+                tblFooter.Visible = true;
+                dtgUsuario.Visible = true;
+            }
+        }
+        catch
+        {
+            throw;
+        }
+    }
+    protected void dtg_PageIndexChanged(object sender, DataGridPageChangedEventArgs e)
+    {
+        dtgUsuario.CurrentPageIndex = e.NewPageIndex;
+        dtgUsuarioBind();
+    }
+    protected void btnBuscar_Click(object sender, EventArgs e)
+    {
+        hdnBuscarPor.Value = ddlBuscarPor.Text;
+        hdnCriterio.Value = txtCriterio.Text.Trim();
+
+        dtgUsuario.CurrentPageIndex = 0;
+        dtgUsuarioBind();
+    }
+}

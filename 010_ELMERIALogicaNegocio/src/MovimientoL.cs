@@ -1,0 +1,246 @@
+using System;
+
+using System.Web.UI.WebControls;
+using System.IO;
+using System.Data;
+
+using ELMERIA.EntidadLogica;
+using ELMERIA.AccesoDato;
+
+namespace ELMERIA.LogicaNegocio
+{
+    public class MovimientoL
+    {
+        public long Insertar(Movimiento clsMovimiento, DataTable dt, FileUpload ful, string sUsuarioId, int iTipoRegistro)
+        {
+            TransaccionD dTransaccion = new TransaccionD();
+
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                MovimientoActividadPartidaD dMovimientoActividadPartida = new MovimientoActividadPartidaD();
+                BitacoraD dBitacora = new BitacoraD();
+
+                clsMovimiento.iMovimientoId = (long)dMovimiento.Insertar(dTransaccion.Transaccion, clsMovimiento);
+
+                MovimientoActividadPartida clsMovimientoActividadPartida;
+
+                foreach (DataRow dr in dt.Rows)
+                {
+                    clsMovimientoActividadPartida = new MovimientoActividadPartida();
+
+                    clsMovimientoActividadPartida.iMovimientoId = clsMovimiento.iMovimientoId;
+                    clsMovimientoActividadPartida.iProyectoId = Int32.Parse(dr["iProyectoId"].ToString());
+                    clsMovimientoActividadPartida.iComponenteId = Int32.Parse(dr["iComponenteId"].ToString());
+                    clsMovimientoActividadPartida.iActividadId = Int32.Parse(dr["iActividadId"].ToString());
+                    clsMovimientoActividadPartida.vPartidaId = dr["vPartidaId"].ToString();
+                    clsMovimientoActividadPartida.dMonto = clsMovimiento.iTipo == 4 ? Double.Parse(dr["dMonto"].ToString()) * (-1) : Double.Parse(dr["dMonto"].ToString());
+
+                    dMovimientoActividadPartida.Insertar(dTransaccion.Transaccion, clsMovimientoActividadPartida);
+                }
+
+                if (ful.HasFile)
+                {
+                    clsMovimiento.vArchivoDigital = clsMovimiento.iMovimientoId.ToString() + "." +
+                                                    ful.FileName.Substring(ful.FileName.LastIndexOf(".") + 1, ful.FileName.Length - (ful.FileName.LastIndexOf(".") + 1));
+                    clsMovimiento.iArchivoDigitalTamanio = ful.PostedFile.ContentLength;
+
+                    string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\" + clsMovimiento.vArchivoDigital;
+                    ful.SaveAs(fsServer);
+                }
+
+                dMovimiento.Actualizar(dTransaccion.Transaccion, clsMovimiento);
+
+                if (iTipoRegistro == 0)
+                    dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Movimiento", "Insertar", clsMovimiento.iMovimientoId);
+                else
+                    dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Movimiento", "Insertar sin validación de saldos", clsMovimiento.iMovimientoId);
+
+                dTransaccion.Commit();
+
+                return clsMovimiento.iMovimientoId;
+            }
+            catch
+            {
+                dTransaccion.Rollback();
+                throw;
+            }
+        }
+
+        public void Actualizar(Movimiento clsMovimiento, DataTable dt, FileUpload ful, CheckBox chk, string sUsuarioId, int iTipoRegistro)
+        {
+            TransaccionD dTransaccion = new TransaccionD();
+
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                MovimientoActividadPartidaD dMovimientoActividadPartida = new MovimientoActividadPartidaD();
+                BitacoraD dBitacora = new BitacoraD();
+
+                dMovimientoActividadPartida.Eliminar(dTransaccion.Transaccion, clsMovimiento.iMovimientoId);
+
+                MovimientoActividadPartida clsActividadPartida;
+
+                foreach (DataRow dr in dt.Rows)
+                {
+                    if (dr.RowState != DataRowState.Deleted)
+                    {
+                        clsActividadPartida = new MovimientoActividadPartida();
+
+                        clsActividadPartida.iMovimientoId = clsMovimiento.iMovimientoId;
+                        clsActividadPartida.iProyectoId = Int32.Parse(dr["iProyectoId"].ToString());
+                        clsActividadPartida.iComponenteId = Int32.Parse(dr["iComponenteId"].ToString());
+                        clsActividadPartida.iActividadId = Int32.Parse(dr["iActividadId"].ToString());
+                        clsActividadPartida.vPartidaId = dr["vPartidaId"].ToString();
+                        clsActividadPartida.dMonto = clsMovimiento.iTipo == 4 ? Double.Parse(dr["dMonto"].ToString()) * (-1) : 
+                                                                                Double.Parse(dr["dMonto"].ToString());
+
+                        dMovimientoActividadPartida.Insertar(dTransaccion.Transaccion, clsActividadPartida);
+                    }
+                }
+
+                if (chk.Visible = chk.Checked)
+                {
+                    string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\";
+
+                    if (File.Exists(fsServer + clsMovimiento.vArchivoDigital))
+                        File.Delete(fsServer + clsMovimiento.vArchivoDigital);
+
+                    clsMovimiento.vArchivoDigital = "";
+                    clsMovimiento.iArchivoDigitalTamanio = 0;
+                }
+                else
+                {
+                    if (ful.HasFile)
+                    {
+                        string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\";
+
+                        if (File.Exists(fsServer + clsMovimiento.vArchivoDigital))
+                            File.Delete(fsServer + clsMovimiento.vArchivoDigital);
+
+                        clsMovimiento.vArchivoDigital = clsMovimiento.iMovimientoId.ToString() + "." +
+                        ful.FileName.Substring(ful.FileName.LastIndexOf(".") + 1, ful.FileName.Length - (ful.FileName.LastIndexOf(".") + 1));
+                        clsMovimiento.iArchivoDigitalTamanio = ful.PostedFile.ContentLength;
+
+                        ful.SaveAs(fsServer + clsMovimiento.vArchivoDigital);
+                    }
+                }
+
+                dMovimiento.Actualizar(dTransaccion.Transaccion, clsMovimiento);
+
+                if (iTipoRegistro == 0)
+                    dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Movimiento", "Actualizar", clsMovimiento.iMovimientoId);
+                else
+                    dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Movimiento", "Actualizar sin validación de saldos", clsMovimiento.iMovimientoId);
+
+                dTransaccion.Commit();
+            }
+            catch
+            {
+                dTransaccion.Rollback();
+                throw;
+            }
+        }
+
+        public void ActualizarAnioMes(Movimiento clsMovimiento, string sUsuarioId)
+        {
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                BitacoraD dBitacora = new BitacoraD();
+
+                dMovimiento.ActualizarAnioMes(clsMovimiento);
+
+                switch (clsMovimiento.iEstadoDGA)
+                {
+                    case 1:
+                        dBitacora.Insertar(sUsuarioId, "Movimiento", "Actualizar Estado:DGA -> Sin Ejecución", clsMovimiento.iMovimientoId);
+                        break;
+                    case 2:
+                        dBitacora.Insertar(sUsuarioId, "Movimiento", "Actualizar Estado:DGA -> Ejecutado", clsMovimiento.iMovimientoId);
+                        break;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public void ActualizarEstado(Movimiento clsMovimiento, string sUsuarioId)
+        {
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                BitacoraD dBitacora = new BitacoraD();
+
+                dMovimiento.ActualizarEstado(clsMovimiento);
+
+                switch (clsMovimiento.iEstado)
+                {
+                    case 0:
+                        dBitacora.Insertar(sUsuarioId, "Movimiento", "Eliminar", clsMovimiento.iMovimientoId);
+                        break;
+                    case 1:
+                        dBitacora.Insertar(sUsuarioId, "Movimiento", "Habilitar", clsMovimiento.iMovimientoId);
+                        break;
+                    case 2:
+                        dBitacora.Insertar(sUsuarioId, "Movimiento", "Anular", clsMovimiento.iMovimientoId);
+                        break;
+                }
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public Movimiento Seleccionar(long iMovimientoId)
+        {
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                
+                return dMovimiento.Seleccionar(iMovimientoId);
+            }
+            catch
+            {
+                throw;
+            }
+        }
+
+        public DataTable SeleccionarLista(string iMovimientoId,                                          
+                                          string iTipo,
+                                          string iAnio,
+                                          string vMes,
+                                          string iAnioGirado,
+                                          string vMesGirado,
+                                          string iProyectoId,
+                                          string iComponenteId,
+                                          string iActividadId,
+                                          string vPartidaId,
+                                          string tConcepto,
+                                          string vProveedor,
+                                          string vFechaI,
+                                          string vFechaF,
+                                          string vComprobante,
+                                          string iPlantillaMemoId,
+                                          string iEstado,
+                                          string iEstadoDGA)
+        {
+            try
+            {
+                MovimientoD dMovimiento = new MovimientoD();
+                DataTable dt = dMovimiento.SeleccionarLista(iMovimientoId,iTipo, iAnio,vMes,iAnioGirado,vMesGirado,iProyectoId,iComponenteId,iActividadId,
+                                                            vPartidaId, tConcepto, vProveedor, vFechaI,vFechaF,
+                                                            vComprobante,iPlantillaMemoId, iEstado, iEstadoDGA);
+
+                return dt;
+            }
+            catch
+            {
+                throw;
+            }
+        }
+    }
+}
