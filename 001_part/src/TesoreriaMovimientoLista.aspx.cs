@@ -153,7 +153,7 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
             MovimientoL obj_ = new MovimientoL();
             // Filters come from the hidden fields set by btnBuscar_Click, not from the live
             // controls, so paging and sorting keep the last search.
-            DataTable dataTable = obj_.SeleccionarLista(hdnMovimientoId.Value.Trim(), hdnTipo.Value, hdnAnio.Value, hdnMes.Value, hdnMeta.Value, hdnComponente.Value, hdnActividad.Value, hdnPartida.Value, hdnConcepto.Value.Trim(), hdnProveedor.Value.Trim(), hdnFechaI.Value, hdnFechaF.Value, hdnComprobante.Value, hdnPlantillaMemo.Value, hdnEstado.Value, hdnEstadoDGA.Value);
+            DataTable dataTable = obj_.SeleccionarLista(hdnMovimientoId.Value.Trim(), hdnTipo.Value, hdnAnio.Value, hdnMes.Value, "0", "0", hdnMeta.Value, hdnComponente.Value, hdnActividad.Value, hdnPartida.Value, hdnConcepto.Value.Trim(), hdnProveedor.Value.Trim(), hdnFechaI.Value, hdnFechaF.Value, hdnComprobante.Value, hdnPlantillaMemo.Value, hdnEstado.Value, hdnEstadoDGA.Value);
             DataView dataView = dataTable.DefaultView;
             // The direction is used as stored; the initial "Desc" and the toggled "asc"/"desc" are
             // both accepted by DataView.Sort.

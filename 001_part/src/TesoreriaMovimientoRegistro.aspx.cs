@@ -350,7 +350,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         obj.iEstado = 1;
 
         MovimientoL bin = new MovimientoL();
-        obj.iMovimientoId = bin.Insertar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, User.Identity.Name);
+        obj.iMovimientoId = bin.Insertar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, User.Identity.Name, 0);
         #endregion
 
         hdnMovimientoId.Value = obj.iMovimientoId.ToString();
@@ -379,7 +379,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         obj.iDestinatario = int.Parse(ddlDestinatario.SelectedValue);
 
         MovimientoL bin = new MovimientoL();
-        bin.Actualizar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, chkArchivoQuitar, User.Identity.Name);
+        bin.Actualizar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, chkArchivoQuitar, User.Identity.Name, 0);
         #endregion
 
         MostrarMovimiento();

@@ -45,7 +45,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "CronogramaEjecucionPartida":
                     {
-                        dts = new ReporteL().SeleccionarCronogramaEjecucionPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]));
+                        dts = new ReporteL().SeleccionarCronogramaEjecucionPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -54,7 +54,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EstadoMensual":
                     {
-                        dts = new ReporteL().SeleccionarEstadoMensual(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"]);
+                        dts = new ReporteL().SeleccionarEstadoMensual(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -63,7 +63,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EstadoMensualPartida":
                     {
-                        dts = new ReporteL().SeleccionarEstadoMensualPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"]);
+                        dts = new ReporteL().SeleccionarEstadoMensualPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -72,7 +72,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EjecucionMensual":
                     {
-                        dts = new ReporteL().SeleccionarEjecucionMensual(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"]);
+                        dts = new ReporteL().SeleccionarEjecucionMensual(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["m"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -81,7 +81,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EstadoTrimestral":
                     {
-                        dts = new ReporteL().SeleccionarEstadoTrimestral(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"]);
+                        dts = new ReporteL().SeleccionarEstadoTrimestral(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -91,7 +91,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EstadoTrimestralPartida":
                     {
-                        dts = new ReporteL().SeleccionarEstadoTrimestralPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"]);
+                        dts = new ReporteL().SeleccionarEstadoTrimestralPartida(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
@@ -101,7 +101,7 @@ public partial class Admin_ResultadoReporteVista : System.Web.UI.Page
                     break;
                 case "EjecucionTrimestral":
                     {
-                        dts = new ReporteL().SeleccionarEjecucionTrimestral(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"]);
+                        dts = new ReporteL().SeleccionarEjecucionTrimestral(int.Parse(Request.QueryString["a"]), int.Parse(Request.QueryString["mi"]), Request.QueryString["t"], Request.QueryString["tp"], Request.QueryString["te"]);
                         rpt.Load(AppDomain.CurrentDomain.BaseDirectory + "\\Reporte\\cr" + Request.QueryString["r"] + ".rpt");
                         rpt.SetDataSource(dts);
                         rpt.SetParameterValue("Meta", Request.QueryString["mn"]);
