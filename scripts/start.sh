@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
 # Builds the site and starts it on 127.0.0.1: MariaDB (port 3307, data in run/), the site under
-# fastcgi-mono-server4 (port 9000) behind nginx (port 8080). Prints the address when it answers.
+# fastcgi-mono-server4 (port 9000) behind nginx (port 8080), a mail server (port 2525). Prints the address when it answers.
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=$ROOT/run
 PORT=${PORT:-8080}
 bash "$ROOT/scripts/stop.sh" >/dev/null 2>&1 || true
-mkdir -p "$RUN/nginx" /tmp/elmeria/correo "$ROOT/web/UpLoad/Movimiento" "$ROOT/web/UpLoad/Resultado"
+mkdir -p "$RUN/nginx" "$ROOT/web/UpLoad/Movimiento" "$ROOT/web/UpLoad/Resultado"
 
 dotnet build "$ROOT/web/ELMERIA.Web.csproj" -nologo -v q
 
@@ -23,6 +23,10 @@ if [ $fresh = 1 ]; then
   mariadb --socket="$RUN/mysql.sock" -e "CREATE DATABASE gp CHARACTER SET utf8mb4; CREATE USER 'gp'@'%' IDENTIFIED BY 'gp'; GRANT ALL ON gp.* TO 'gp'@'%';"
   cat "$ROOT"/db/*.sql | mariadb --socket="$RUN/mysql.sock" --default-character-set=utf8mb4 gp
 fi
+
+# Mail: an SMTP server on 127.0.0.1:2525 keeps each mail in the Maildir run/correo.
+nohup aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$RUN/correo" >"$RUN/correo.log" 2>&1 &
+echo $! >"$RUN/correo.pid"
 
 # Users and roles.
 [ -f "$ROOT/web/App_Data/aspnetdb.sqlite" ] || sqlite3 "$ROOT/web/App_Data/aspnetdb.sqlite" <"$ROOT/web/App_Data/aspnetdb.sql"

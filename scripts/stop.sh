@@ -5,5 +5,6 @@ RUN=$ROOT/run
 [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null
 [ -f "$RUN/fastcgi.pid" ] && kill "$(cat "$RUN/fastcgi.pid")" 2>/dev/null
 [ -f "$RUN/mariadb.pid" ] && kill "$(cat "$RUN/mariadb.pid")" 2>/dev/null
+[ -f "$RUN/correo.pid" ] && kill "$(cat "$RUN/correo.pid")" 2>/dev/null
 sleep 2
 rm -f "$RUN"/*.pid
