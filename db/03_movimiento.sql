@@ -47,7 +47,8 @@ CREATE PROCEDURE GP_Movimiento_sel_lista(IN p_iMovimientoId VARCHAR(20), IN p_iT
   IN p_vProveedor VARCHAR(200), IN p_vFechaI VARCHAR(8), IN p_vFechaF VARCHAR(8), IN p_vComprobante VARCHAR(50),
   IN p_iPlantillaMemoId VARCHAR(10), IN p_iEstado VARCHAR(10), IN p_iEstadoDGA VARCHAR(10))
 BEGIN
-  SELECT m.iMovimientoId, m.iTipo, m.iAnio, m.vMes, m.iAnioGirado, m.vMesGirado, m.vFecha, m.tConcepto, m.vProveedor,
+  SELECT m.iMovimientoId, m.iTipo,
+    CASE m.iTipo WHEN 1 THEN 'Compra' WHEN 2 THEN 'Servicio' WHEN 3 THEN 'Viáticos' WHEN 4 THEN 'Encargo' END vTipo, m.iAnio, m.vMes, m.iAnioGirado, m.vMesGirado, m.vFecha, m.tConcepto, m.vProveedor,
     m.dMonto, m.vComprobante, m.iPlantillaMemoId, m.vArchivoDigital, m.iEstado, m.iEstadoDGA
   FROM Movimiento m
   WHERE (p_iMovimientoId IN ('', '0') OR m.iMovimientoId = p_iMovimientoId)

@@ -20,7 +20,7 @@ mariadbd --no-defaults --datadir="$RUN/mysql" --port=3307 --bind-address=127.0.0
   --user=root --pid-file="$RUN/mariadb.pid" --log-error="$RUN/mariadb.err" --character-set-server=utf8mb4 >"$RUN/mariadb.out" 2>&1 &
 for i in $(seq 60); do mariadb-admin --socket="$RUN/mysql.sock" ping >/dev/null 2>&1 && break; sleep 1; done
 if [ $fresh = 1 ]; then
-  mariadb --socket="$RUN/mysql.sock" -e "CREATE DATABASE gp CHARACTER SET utf8mb4; CREATE USER 'gp'@'%' IDENTIFIED BY 'gp'; GRANT ALL ON gp.* TO 'gp'@'%';"
+  mariadb --socket="$RUN/mysql.sock" -e "CREATE DATABASE gp CHARACTER SET utf8mb4; CREATE USER 'gp'@'localhost' IDENTIFIED BY 'gp'; GRANT ALL ON gp.* TO 'gp'@'localhost';"
   cat "$ROOT"/db/*.sql | mariadb --socket="$RUN/mysql.sock" --default-character-set=utf8mb4 gp
 fi
 

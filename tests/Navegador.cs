@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using System.Web;
+
 
 namespace ELMERIA.Tests
 {
@@ -16,7 +16,7 @@ namespace ELMERIA.Tests
         /// <summary>The text of the page, tags removed.</summary>
         public string Texto
         {
-            get { return HttpUtility.HtmlDecode(Regex.Replace(Html, "<[^>]*>", " ")); }
+            get { return WebUtility.HtmlDecode(Regex.Replace(Html, "<[^>]*>", " ")); }
         }
 
         /// <summary>What the form sends: inputs (checked boxes only), selected options, text areas.</summary>
@@ -48,7 +48,7 @@ namespace ELMERIA.Tests
             foreach (Match m in Regex.Matches(Html, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
                 var a = Atributos(m.Groups[1].Value);
-                if (a.ContainsKey("name")) campos[a["name"]] = HttpUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+                if (a.ContainsKey("name")) campos[a["name"]] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
             }
             return campos;
         }
@@ -72,7 +72,7 @@ namespace ELMERIA.Tests
         {
             var a = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (Match m in Regex.Matches(tag, "([\\w:-]+)(?:=\"([^\"]*)\")?"))
-                if (!a.ContainsKey(m.Groups[1].Value)) a[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+                if (!a.ContainsKey(m.Groups[1].Value)) a[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
             return a;
         }
     }
@@ -148,7 +148,7 @@ namespace ELMERIA.Tests
         private static string Accion(Pagina p)
         {
             Match m = Regex.Match(p.Html, "<form[^>]*action=\"([^\"]*)\"");
-            return new Uri(new Uri(p.Url), HttpUtility.HtmlDecode(m.Groups[1].Value)).ToString();
+            return new Uri(new Uri(p.Url), WebUtility.HtmlDecode(m.Groups[1].Value)).ToString();
         }
 
         private static Pagina Leer(HttpResponseMessage r)

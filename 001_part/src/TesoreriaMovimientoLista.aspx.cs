@@ -363,6 +363,8 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
             obj.iEstadoDGA = int.Parse(ddlEstadoDGA_.SelectedValue);
             obj.iAnio = int.Parse(ddlAnio_.SelectedValue);
             obj.vMes = ddlMes_.SelectedValue;
+            obj.iAnioGirado = obj.iAnio;
+            obj.vMesGirado = obj.vMes;
             new MovimientoL().ActualizarAnioMes(obj, User.Identity.Name);
             dtgMovimientoBind();
 

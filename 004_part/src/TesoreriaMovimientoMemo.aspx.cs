@@ -87,7 +87,7 @@ public partial class Admin_TesoreriaMovimientoMemo : System.Web.UI.Page
             {
                 plantilla = new PlantillaMemoL().Seleccionar(movimiento.iPlantillaMemoId);
                 lblAsunto.Text = plantilla.vAsunto;
-                lblCuerpo.Text = plantilla.vCuerpo.Replace("@@Comprobante", HttpUtility.HtmlEncode(movimiento.vComprobante)).Replace("@@Proveedor", HttpUtility.HtmlEncode(movimiento.vProveedor)).Replace("@@Monto", HttpUtility.HtmlEncode(movimiento.dMonto.ToString())).Replace("@@Concepto", Funciones.getFormatoHTML(HttpUtility.HtmlEncode(movimiento.tConcepto))).Replace("@@Referencia", movimiento.iEncargoId.ToString());
+                lblCuerpo.Text = plantilla.vCuerpo.Replace("@@Comprobante", HttpUtility.HtmlEncode(movimiento.vComprobante)).Replace("@@Proveedor", HttpUtility.HtmlEncode(movimiento.vProveedor)).Replace("@@Monto", HttpUtility.HtmlEncode(movimiento.dMonto.ToString())).Replace("@@Concepto", Funciones.getFormatoHTML(movimiento.tConcepto)).Replace("@@Referencia", movimiento.iEncargoId.ToString());
             }
 
             #region Firma
