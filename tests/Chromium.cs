@@ -26,6 +26,7 @@ namespace ELMERIA.Tests
             Driver.FindElement(By.CssSelector("input[name$='$UserName']")).SendKeys(usuario);
             Driver.FindElement(By.CssSelector("input[name$='$Password']")).SendKeys(clave);
             Driver.FindElement(By.CssSelector("input[name$='$LoginButton']")).Click();
+            new WebDriverWait(Driver, TimeSpan.FromSeconds(60)).Until(d => d.Url.Contains("Admin/Inicio.aspx"));
         }
 
         /// <summary>Picks a value of a list; a list that posts back has the page reloaded before this returns.</summary>
@@ -33,13 +34,25 @@ namespace ELMERIA.Tests
         {
             IWebElement lista = Control(id);
             bool postback = (lista.GetAttribute("onchange") ?? "").Contains("__doPostBack");
-            Driver.ExecuteScript("arguments[0].value = arguments[1]; arguments[0].dispatchEvent(new Event('change'));", lista, valor);
-            if (postback)
-                new WebDriverWait(Driver, TimeSpan.FromSeconds(60)).Until(d =>
-                {
-                    try { return lista.TagName == null; }
-                    catch (StaleElementReferenceException) { return true; }
-                });
+            Driver.ExecuteScript("window.anterior = true; arguments[0].value = arguments[1]; arguments[0].dispatchEvent(new Event('change'));", lista, valor);
+            if (postback) Recarga();
+        }
+
+        /// <summary>Clicks a button that posts the page and waits for the page it gets back.</summary>
+        public void Pulsar(string id)
+        {
+            Driver.ExecuteScript("window.anterior = true;");
+            Control(id).Click();
+            Recarga();
+        }
+
+        private void Recarga()
+        {
+            new WebDriverWait(Driver, TimeSpan.FromSeconds(60)).Until(d =>
+            {
+                try { return (bool)Driver.ExecuteScript("return window.anterior === undefined && document.readyState === 'complete';"); }
+                catch (WebDriverException) { return false; }
+            });
         }
 
         public IWebElement Control(string id)

@@ -182,7 +182,7 @@ namespace ELMERIA.Tests
                 c.Elegir("ddlPartida", "2.3.2.7.2");
                 double acumulado = double.Parse(c.Control("lblSMAD0").Text, System.Globalization.CultureInfo.InvariantCulture);
                 c.Control("txtMonto").SendKeys((acumulado + 1).ToString(System.Globalization.CultureInfo.InvariantCulture));
-                c.Control("btnAgregar").Click();
+                c.Pulsar("btnAgregar");
                 c.Control("txtConcepto").SendKeys(concepto);
                 c.Control("btnRegistrar").Click();
                 Assert.True(c.Control("cvMonto").Displayed);
