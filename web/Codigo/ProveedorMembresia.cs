@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Specialized;
+using System.Text.RegularExpressions;
 using System.Web.Security;
 
 /// <summary>
 /// Membership through Mono's own SQLite provider (App_Data/aspnetdb.sqlite). Every call goes to
-/// it, except the count of users on line: Mono's provider unboxes SQLite's 64-bit count as an
-/// Int32 and throws, so the count is made here from the users it lists.
+/// it, but for two of Mono's faults: its count of users on line unboxes SQLite's 64-bit count as an
+/// Int32 and throws, so the count is made here from the users it lists; and its reset may give a
+/// password that request validation refuses at sign-in, which .NET's generator never gives.
 /// </summary>
 public class ProveedorMembresia : MembershipProvider
 {
@@ -50,7 +52,13 @@ public class ProveedorMembresia : MembershipProvider
     public override MembershipUser GetUser(string username, bool userIsOnline) { return p.GetUser(username, userIsOnline); }
     public override MembershipUser GetUser(object providerUserKey, bool userIsOnline) { return p.GetUser(providerUserKey, userIsOnline); }
     public override string GetUserNameByEmail(string email) { return p.GetUserNameByEmail(email); }
-    public override string ResetPassword(string username, string answer) { return p.ResetPassword(username, answer); }
+    public override string ResetPassword(string username, string answer)
+    {
+        string clave;
+        do clave = p.ResetPassword(username, answer);
+        while (Regex.IsMatch(clave, "<[a-zA-Z!/?]|&#"));
+        return clave;
+    }
     public override bool UnlockUser(string userName) { return p.UnlockUser(userName); }
     public override void UpdateUser(MembershipUser user) { p.UpdateUser(user); }
     public override bool ValidateUser(string username, string password) { return p.ValidateUser(username, password); }
