@@ -36,7 +36,7 @@ namespace ELMERIA.Tests
             Pagina p = n.Get("Admin/Inicio.aspx");
             Assert.Equal("Administrador", p.Valor("ddlRol"));
             Assert.Contains("href=\"UsuarioLista.aspx\"", p.Html);
-            p = n.Post(p, "ddlRol", new Dictionary<string, string> { { "ddlRol", "Invitado" } }, postbackDeLista: true);
+            p = n.Elegir(p, "ddlRol", "Invitado");
             Assert.Equal("Invitado", p.Valor("ddlRol"));
             Assert.DoesNotContain("href=\"UsuarioLista.aspx\"", p.Html);
             Assert.Contains("href=\"UsuarioEdicionMisDatos.aspx\"", p.Html);

@@ -136,6 +136,12 @@ namespace ELMERIA.Tests
             return Leer(cliente.PostAsync(Accion(p), cuerpo).Result);
         }
 
+        /// <summary>Picks a value of a list that posts back (AutoPostBack).</summary>
+        public Pagina Elegir(Pagina p, string lista, string valor)
+        {
+            return Post(p, lista, new Dictionary<string, string> { { lista, valor } }, postbackDeLista: true);
+        }
+
         /// <summary>Posts a postback of a link or grid command (javascript:__doPostBack(target, argument)).</summary>
         public Pagina PostBack(Pagina p, string destino, string argumento = "")
         {

@@ -23,15 +23,21 @@ namespace ELMERIA.Tests
             return null;
         }
 
+        /// <summary>The link a report selector page builds for a report, the current year and a goal.</summary>
+        public static string Enlace(Navegador n, string selector, string reporte, string meta)
+        {
+            Pagina p = n.Get("Admin/" + selector + ".aspx");
+            p = n.Elegir(p, "ddlReporte", reporte);
+            p = n.Elegir(p, "ddlAnio", TesoreriaTests.Anio);
+            p = n.Elegir(p, "ddlMeta", meta);
+            return WebUtility.HtmlDecode(Regex.Match(p.Html, "href=\"(\\w+Vista.aspx[^\"]*)\"").Groups[1].Value);
+        }
+
         [Fact]
         public void Selector_arma_el_enlace_y_la_vista_muestra_el_estado_del_periodo()
         {
             var n = Navegador.Ingresar("admin", "admin123");
-            Pagina p = n.Get("Admin/TesoreriaMovimientoReporte.aspx");
-            p = TesoreriaTests.Lista(n, p, "ddlReporte", "1_0_EstadoMensual");
-            p = TesoreriaTests.Lista(n, p, "ddlAnio", TesoreriaTests.Anio);
-            p = TesoreriaTests.Lista(n, p, "ddlMeta", "2");
-            string enlace = WebUtility.HtmlDecode(Regex.Match(p.Html, "href=\"(TesoreriaMovimientoReporteVista.aspx[^\"]*)\"").Groups[1].Value);
+            string enlace = Enlace(n, "TesoreriaMovimientoReporte", "1_0_EstadoMensual", "2");
             Assert.Equal("TesoreriaMovimientoReporteVista.aspx?r=EstadoMensual&mi=2&mn=Gesti%c3%b3n+de+informaci%c3%b3n+territorial&a=" + TesoreriaTests.Anio + "&m=" + TesoreriaTests.Mes
                 + "&tp=act&tpn=Presupuesto+actual&te=com&ten=Comprometido", enlace);
 

@@ -18,12 +18,12 @@ namespace ELMERIA.Tests
         public static long Registrar(Navegador n, string titulo, string archivo)
         {
             Pagina p = n.Get("Admin/ResultadoRegistro.aspx");
-            p = TesoreriaTests.Lista(n, p, "ddlMeta", "1");
-            p = TesoreriaTests.Lista(n, p, "ddlComponente", "1");
-            p = TesoreriaTests.Lista(n, p, "ddlActividad", "2");
+            p = n.Elegir(p, "ddlMeta", "1");
+            p = n.Elegir(p, "ddlComponente", "1");
+            p = n.Elegir(p, "ddlActividad", "2");
             Assert.Contains(">Taller<", p.Html);
-            p = TesoreriaTests.Lista(n, p, "ddlAnio", TesoreriaTests.Anio);
-            p = TesoreriaTests.Lista(n, p, "ddlMes", TesoreriaTests.Mes);
+            p = n.Elegir(p, "ddlAnio", TesoreriaTests.Anio);
+            p = n.Elegir(p, "ddlMes", TesoreriaTests.Mes);
             p = n.Post(p, "btnAgregarParticipante", new Dictionary<string, string> { { "txtNombre", "Ana Pérez" }, { "ddlTipoParticipante", "Expositor" } });
             p = n.Post(p, "btnAgregarParticipante", new Dictionary<string, string> { { "txtNombre", "Luis Soto" }, { "ddlTipoParticipante", "Participante" } });
             p = n.Post(p, "btnAgregarArchivo", archivo: Tuple.Create("fulArchivoDigital", archivo, new byte[2048]));
@@ -50,7 +50,7 @@ namespace ELMERIA.Tests
             Assert.True(p.Html.IndexOf(">acta-" + clave + ".pdf<") < p.Html.IndexOf(">" + segundo + "<"));
 
             string orden = Regex.Matches(p.Html, "name=\"[^\"]*(dtgArchivo\\$ctl\\d+\\$ddlOrden)\"").Cast<Match>().Last().Groups[1].Value;
-            p = n.Post(p, orden, new Dictionary<string, string> { { orden, "1" } }, postbackDeLista: true);
+            p = n.Elegir(p, orden, "1");
             Assert.True(p.Html.IndexOf(">" + segundo + "<") < p.Html.IndexOf(">acta-" + clave + ".pdf<"));
             string quitar = Regex.Matches(p.Html, "__doPostBack\\(&#39;(ctl00\\$ContentPlaceHolder1\\$dtgParticipante\\$[^&]*)&#39;").Cast<Match>().Last().Groups[1].Value;
             p = n.PostBack(p, quitar);
@@ -86,11 +86,7 @@ namespace ELMERIA.Tests
         public void Cronogramas_fisicos_muestran_lo_esperado_y_lo_registrado_en_el_mes()
         {
             var n = Navegador.Ingresar("admin", "admin123");
-            Pagina p = n.Get("Admin/ResultadoReporte.aspx");
-            p = TesoreriaTests.Lista(n, p, "ddlReporte", "0_CronogramaEjecucionFisica");
-            p = TesoreriaTests.Lista(n, p, "ddlAnio", TesoreriaTests.Anio);
-            p = TesoreriaTests.Lista(n, p, "ddlMeta", "1");
-            string enlace = WebUtility.HtmlDecode(Regex.Match(p.Html, "href=\"(ResultadoReporteVista.aspx[^\"]*)\"").Groups[1].Value);
+            string enlace = ReporteTests.Enlace(n, "ResultadoReporte", "0_CronogramaEjecucionFisica", "1");
             Assert.Equal("ResultadoReporteVista.aspx?r=CronogramaEjecucionFisica&mi=1&mn=Fortalecimiento+de+capacidades+regionales&a=" + TesoreriaTests.Anio, enlace);
             int mes = DateTime.Now.Month;
             string[] antes = ReporteTests.Fila(n.Get("Admin/" + enlace), "Talleres descentralizados", "9");

@@ -14,18 +14,13 @@ namespace ELMERIA.Tests
         public static readonly string Anio = DateTime.Now.Year.ToString();
         public static readonly string Mes = DateTime.Now.Month.ToString("00");
 
-        public static Pagina Lista(Navegador n, Pagina p, string lista, string valor)
-        {
-            return n.Post(p, lista, new Dictionary<string, string> { { lista, valor } }, postbackDeLista: true);
-        }
-
         /// <summary>Adds a line: goal, component, activity, budget line and amount.</summary>
         public static Pagina Agregar(Navegador n, Pagina p, string meta, string componente, string actividad, string partida, string monto)
         {
-            p = Lista(n, p, "ddlMeta", meta);
-            p = Lista(n, p, "ddlComponente", componente);
-            p = Lista(n, p, "ddlActividad", actividad);
-            p = Lista(n, p, "ddlPartida", partida);
+            p = n.Elegir(p, "ddlMeta", meta);
+            p = n.Elegir(p, "ddlComponente", componente);
+            p = n.Elegir(p, "ddlActividad", actividad);
+            p = n.Elegir(p, "ddlPartida", partida);
             return n.Post(p, "btnAgregar", new Dictionary<string, string> { { "txtMonto", monto } });
         }
 
@@ -33,9 +28,9 @@ namespace ELMERIA.Tests
         public static Pagina Nuevo(Navegador n, string tipo)
         {
             Pagina p = n.Get("Admin/TesoreriaMovimientoRegistro.aspx");
-            p = Lista(n, p, "ddlTipoMovimiento", tipo);
-            p = Lista(n, p, "ddlAnio", Anio);
-            return Lista(n, p, "ddlMes", Mes);
+            p = n.Elegir(p, "ddlTipoMovimiento", tipo);
+            p = n.Elegir(p, "ddlAnio", Anio);
+            return n.Elegir(p, "ddlMes", Mes);
         }
 
         public static Pagina Registrar(Navegador n, Pagina p, string concepto, string tipo, Tuple<string, string, byte[]> archivo = null)
@@ -197,7 +192,7 @@ namespace ELMERIA.Tests
             var saldo = new SaldoL();
             Saldo antes = saldo.SeleccionarTotal(Anio, "03", "1", "2", "3", "2.3.2.1.2");
             var n = Navegador.Ingresar("admin", "admin123");
-            Pagina p = Lista(n, Nuevo(n, "3"), "ddlMes", "02");
+            Pagina p = n.Elegir(Nuevo(n, "3"), "ddlMes", "02");
             long id = Id(Registrar(n, Agregar(n, p, "1", "2", "3", "2.3.2.1.2", "200"), "Viaje a sede", "3"));
 
             Saldo despues = saldo.SeleccionarTotal(Anio, "03", "1", "2", "3", "2.3.2.1.2");
