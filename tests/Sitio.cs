@@ -1,5 +1,9 @@
 using System.IO;
 using System.Runtime.CompilerServices;
+using Xunit;
+
+// The tests share one site and one database: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ELMERIA.Tests
 {
