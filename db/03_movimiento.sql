@@ -1,5 +1,17 @@
 -- Treasury movements: the movement, its lines, the audit log, and the budget and spending totals
 -- behind the balance.
+-- Spending by type: com, committed (enabled movements by their own year and month) and gir, drawn
+-- (enabled movements the DGA marked executed, by their drawn year and month).
+CREATE VIEW Ejecutado AS
+  SELECT 'com' sTipo, m.iMovimientoId, m.iAnio, m.vMes, m.vFecha, m.tConcepto, m.vProveedor,
+    l.iActividadId, l.vPartidaId, l.dMonto
+  FROM Movimiento m JOIN MovimientoActividadPartida l ON l.iMovimientoId = m.iMovimientoId
+  WHERE m.iEstado = 1
+  UNION ALL
+  SELECT 'gir', m.iMovimientoId, m.iAnioGirado, m.vMesGirado, m.vFecha, m.tConcepto, m.vProveedor,
+    l.iActividadId, l.vPartidaId, l.dMonto
+  FROM Movimiento m JOIN MovimientoActividadPartida l ON l.iMovimientoId = m.iMovimientoId
+  WHERE m.iEstado = 1 AND m.iEstadoDGA = 2;
 DELIMITER //
 CREATE PROCEDURE GP_Movimiento_ins(IN p_iTipo INT, IN p_iAnio INT, IN p_vMes VARCHAR(2), IN p_tConcepto TEXT,
   IN p_dMonto DECIMAL(14,2), IN p_vProveedor VARCHAR(200), IN p_vArchivoDigital VARCHAR(200), IN p_iArchivoDigitalTamanio INT,
@@ -123,27 +135,27 @@ BEGIN
     AND (p_iActividadId IN ('', '0') OR a.iActividadId = p_iActividadId)
     AND (p_vPartidaId IN ('', '0') OR pr.vPartidaId = p_vPartidaId);
 END//
--- Spending of the enabled movements of a year by their own month.
+-- Committed spending of a year by month.
 CREATE PROCEDURE GP_Movimiento_sel_ejecutado_total(IN p_iAnio VARCHAR(10), IN p_iProyectoId VARCHAR(10), IN p_iComponenteId VARCHAR(10), IN p_iActividadId VARCHAR(10), IN p_vPartidaId VARCHAR(20))
 BEGIN
-  SELECT SUM(l.dMonto) dTotal,
-    SUM(CASE WHEN m.vMes = '01' THEN l.dMonto ELSE 0 END) dEne,
-    SUM(CASE WHEN m.vMes = '02' THEN l.dMonto ELSE 0 END) dFeb,
-    SUM(CASE WHEN m.vMes = '03' THEN l.dMonto ELSE 0 END) dMar,
-    SUM(CASE WHEN m.vMes = '04' THEN l.dMonto ELSE 0 END) dAbr,
-    SUM(CASE WHEN m.vMes = '05' THEN l.dMonto ELSE 0 END) dMay,
-    SUM(CASE WHEN m.vMes = '06' THEN l.dMonto ELSE 0 END) dJun,
-    SUM(CASE WHEN m.vMes = '07' THEN l.dMonto ELSE 0 END) dJul,
-    SUM(CASE WHEN m.vMes = '08' THEN l.dMonto ELSE 0 END) dAgo,
-    SUM(CASE WHEN m.vMes = '09' THEN l.dMonto ELSE 0 END) dSet,
-    SUM(CASE WHEN m.vMes = '10' THEN l.dMonto ELSE 0 END) dOct,
-    SUM(CASE WHEN m.vMes = '11' THEN l.dMonto ELSE 0 END) dNov,
-    SUM(CASE WHEN m.vMes = '12' THEN l.dMonto ELSE 0 END) dDic
-  FROM Movimiento m JOIN MovimientoActividadPartida l ON l.iMovimientoId = m.iMovimientoId
-  WHERE m.iEstado = 1 AND m.iAnio = p_iAnio AND
-    (p_iProyectoId IN ('', '0') OR l.iProyectoId = p_iProyectoId)
-    AND (p_iComponenteId IN ('', '0') OR l.iComponenteId = p_iComponenteId)
-    AND (p_iActividadId IN ('', '0') OR l.iActividadId = p_iActividadId)
-    AND (p_vPartidaId IN ('', '0') OR l.vPartidaId = p_vPartidaId);
+  SELECT SUM(x.dMonto) dTotal,
+    SUM(CASE WHEN x.vMes = '01' THEN x.dMonto ELSE 0 END) dEne,
+    SUM(CASE WHEN x.vMes = '02' THEN x.dMonto ELSE 0 END) dFeb,
+    SUM(CASE WHEN x.vMes = '03' THEN x.dMonto ELSE 0 END) dMar,
+    SUM(CASE WHEN x.vMes = '04' THEN x.dMonto ELSE 0 END) dAbr,
+    SUM(CASE WHEN x.vMes = '05' THEN x.dMonto ELSE 0 END) dMay,
+    SUM(CASE WHEN x.vMes = '06' THEN x.dMonto ELSE 0 END) dJun,
+    SUM(CASE WHEN x.vMes = '07' THEN x.dMonto ELSE 0 END) dJul,
+    SUM(CASE WHEN x.vMes = '08' THEN x.dMonto ELSE 0 END) dAgo,
+    SUM(CASE WHEN x.vMes = '09' THEN x.dMonto ELSE 0 END) dSet,
+    SUM(CASE WHEN x.vMes = '10' THEN x.dMonto ELSE 0 END) dOct,
+    SUM(CASE WHEN x.vMes = '11' THEN x.dMonto ELSE 0 END) dNov,
+    SUM(CASE WHEN x.vMes = '12' THEN x.dMonto ELSE 0 END) dDic
+  FROM Ejecutado x JOIN Actividad a ON a.iActividadId = x.iActividadId
+  WHERE x.sTipo = 'com' AND x.iAnio = p_iAnio AND
+    (p_iProyectoId IN ('', '0') OR a.iProyectoId = p_iProyectoId)
+    AND (p_iComponenteId IN ('', '0') OR a.iComponenteId = p_iComponenteId)
+    AND (p_iActividadId IN ('', '0') OR a.iActividadId = p_iActividadId)
+    AND (p_vPartidaId IN ('', '0') OR x.vPartidaId = p_vPartidaId);
 END//
 DELIMITER ;

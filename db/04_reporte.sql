@@ -1,18 +1,7 @@
--- Treasury reports. Budget types: ini (initial figure) and act (current figure). Execution types:
--- com, committed (enabled movements by their own year and month) and gir, drawn (enabled movements the
--- DGA marked executed, by their drawn year and month). The codes are short because the report layer
+-- Treasury reports. Budget types: ini (initial figure) and act (current figure); execution types:
+-- com and gir, as in the view Ejecutado. The codes are short because the report layer
 -- builds the procedure names from them and MariaDB takes names of 64 characters at most. The
 -- procedures it names share the bodies of the GP_Reporte_* procedures.
-CREATE VIEW Ejecutado AS
-  SELECT 'com' sTipo, m.iMovimientoId, m.iAnio, m.vMes, m.vFecha, m.tConcepto, m.vProveedor,
-    l.iActividadId, l.vPartidaId, l.dMonto
-  FROM Movimiento m JOIN MovimientoActividadPartida l ON l.iMovimientoId = m.iMovimientoId
-  WHERE m.iEstado = 1
-  UNION ALL
-  SELECT 'gir', m.iMovimientoId, m.iAnioGirado, m.vMesGirado, m.vFecha, m.tConcepto, m.vProveedor,
-    l.iActividadId, l.vPartidaId, l.dMonto
-  FROM Movimiento m JOIN MovimientoActividadPartida l ON l.iMovimientoId = m.iMovimientoId
-  WHERE m.iEstado = 1 AND m.iEstadoDGA = 2;
 DELIMITER //
 -- Budget of the year by month, per component, activity and budget line of the goal.
 CREATE PROCEDURE GP_Reporte_presupuesto(IN p_tp VARCHAR(20), IN p_iAnio INT, IN p_iProyectoId INT)
