@@ -79,7 +79,10 @@ namespace ELMERIA.Tests
             string u = Nuevo("busca");
             Crear(admin, u, "clave123", u + "@busqueda.pe");
             Pagina lista = admin.Get("Admin/UsuarioLista.aspx");
-            Assert.NotEqual("0", Regex.Match(lista.Html, "UsersOnlineLabel\">(\\d+)<").Groups[1].Value);
+            // admin has just signed in: on line in its row and in the count.
+            Assert.Matches("usuario=admin\">admin</a></td><td>[^<]*</td><td>True</td><td>True</td>", lista.Html);
+            Assert.True(int.Parse(Regex.Match(lista.Html, "UsersOnlineLabel\">(\\d+)<").Groups[1].Value)
+                >= Regex.Matches(lista.Html, "<td>True</td><td>[^<]*</td>\\s*</tr>").Count);
             Pagina p = admin.Post(lista, "btnBuscar", new Dictionary<string, string> { { "ddlBuscarPor", "1" }, { "txtCriterio", "%" + u.Substring(5) } });
             Assert.Contains("usuario=" + u + "\"", p.Html);
             Assert.DoesNotContain("usuario=admin\"", p.Html);

@@ -1,20 +1,26 @@
 using System;
 using System.Collections.Specialized;
+using System.Configuration;
+using System.Data.Common;
 using System.Text.RegularExpressions;
 using System.Web.Security;
 
 /// <summary>
 /// Membership through Mono's own SQLite provider (App_Data/aspnetdb.sqlite). Every call goes to
-/// it, but for two of Mono's faults: its count of users on line unboxes SQLite's 64-bit count as an
-/// Int32 and throws, so the count is made here from the users it lists; and its reset may give a
-/// password that request validation refuses at sign-in, which .NET's generator never gives.
+/// it, but for three of Mono's faults: its count of users on line unboxes SQLite's 64-bit count as an
+/// Int32 and throws, so the count is made here from the users it lists; its reset may give a
+/// password that request validation refuses at sign-in, which .NET's generator never gives; and
+/// neither its sign-in nor its GetUser(name, true) records the user's activity, as .NET's do, so no
+/// user who signs in shows as on line: the activity is recorded here.
 /// </summary>
 public class ProveedorMembresia : MembershipProvider
 {
     private MembershipProvider p;
+    private ConnectionStringSettings cadena;
 
     public override void Initialize(string name, NameValueCollection config)
     {
+        cadena = ConfigurationManager.ConnectionStrings[config["connectionStringName"]];
         p = (MembershipProvider)Activator.CreateInstance(Type.GetType("System.Web.Security.SqliteMembershipProvider, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"), true);
         p.Initialize(name, config);
         base.Initialize(name, new NameValueCollection());
@@ -27,6 +33,27 @@ public class ProveedorMembresia : MembershipProvider
         foreach (MembershipUser u in p.GetAllUsers(0, int.MaxValue, out total))
             if (u.IsOnline) enLinea++;
         return enLinea;
+    }
+
+    /// <summary>Records now as the user's last activity, on the provider's own file.</summary>
+    private void RegistrarActividad(string username)
+    {
+        using (DbConnection cn = DbProviderFactories.GetFactory(cadena.ProviderName).CreateConnection())
+        using (DbCommand cmd = cn.CreateCommand())
+        {
+            cn.ConnectionString = cadena.ConnectionString;
+            cmd.CommandText = "UPDATE Users SET LastActivityDate = @p0 WHERE Username = @p1 AND ApplicationName = @p2";
+            object[] valores = { DateTime.Now, username, p.ApplicationName };
+            for (int i = 0; i < valores.Length; i++)
+            {
+                DbParameter prm = cmd.CreateParameter();
+                prm.ParameterName = "@p" + i;
+                prm.Value = valores[i];
+                cmd.Parameters.Add(prm);
+            }
+            cn.Open();
+            cmd.ExecuteNonQuery();
+        }
     }
 
     public override string ApplicationName { get { return p.ApplicationName; } set { p.ApplicationName = value; } }
@@ -49,7 +76,12 @@ public class ProveedorMembresia : MembershipProvider
     public override MembershipUserCollection FindUsersByName(string usernameToMatch, int pageIndex, int pageSize, out int totalRecords) { return p.FindUsersByName(usernameToMatch, pageIndex, pageSize, out totalRecords); }
     public override MembershipUserCollection GetAllUsers(int pageIndex, int pageSize, out int totalRecords) { return p.GetAllUsers(pageIndex, pageSize, out totalRecords); }
     public override string GetPassword(string username, string answer) { return p.GetPassword(username, answer); }
-    public override MembershipUser GetUser(string username, bool userIsOnline) { return p.GetUser(username, userIsOnline); }
+    public override MembershipUser GetUser(string username, bool userIsOnline)
+    {
+        MembershipUser u = p.GetUser(username, false);
+        if (u != null && userIsOnline) RegistrarActividad(u.UserName);
+        return u;
+    }
     public override MembershipUser GetUser(object providerUserKey, bool userIsOnline) { return p.GetUser(providerUserKey, userIsOnline); }
     public override string GetUserNameByEmail(string email) { return p.GetUserNameByEmail(email); }
     public override string ResetPassword(string username, string answer)
@@ -61,5 +93,10 @@ public class ProveedorMembresia : MembershipProvider
     }
     public override bool UnlockUser(string userName) { return p.UnlockUser(userName); }
     public override void UpdateUser(MembershipUser user) { p.UpdateUser(user); }
-    public override bool ValidateUser(string username, string password) { return p.ValidateUser(username, password); }
+    public override bool ValidateUser(string username, string password)
+    {
+        if (!p.ValidateUser(username, password)) return false;
+        RegistrarActividad(username);
+        return true;
+    }
 }
