@@ -19,6 +19,15 @@ namespace ELMERIA.Tests
             DataTable vacia = Converter<Saldo>.Convert(new List<Saldo>());
             Assert.Equal(typeof(double), vacia.Columns["dAcumulado"].DataType);
             Assert.Empty(vacia.Rows);
+            DataTable nulos = Converter<ConNulo>.Convert(new List<ConNulo> { new ConNulo { iOrden = 3 }, new ConNulo() });
+            Assert.Equal(typeof(int), nulos.Columns["iOrden"].DataType);
+            Assert.Equal(3, nulos.Rows[0]["iOrden"]);
+            Assert.Equal(System.DBNull.Value, nulos.Rows[1]["iOrden"]);
+        }
+
+        public class ConNulo
+        {
+            public int? iOrden { get; set; }
         }
 
         [Fact]

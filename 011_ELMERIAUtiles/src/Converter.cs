@@ -8,8 +8,8 @@ namespace ELMERIA.Utiles
     public static class Converter<T> where T : new()
     {
         /// <summary>
-        /// One column per public property with its type; an empty list gives a table with columns
-        /// and no rows.
+        /// One column per public property with its type (a nullable property gives a column of the
+        /// underlying type, its null a DBNull); an empty list gives a table with columns and no rows.
         /// </summary>
         public static System.Data.DataTable Convert(List<T> items)
         {
@@ -20,7 +20,7 @@ namespace ELMERIA.Utiles
             foreach (PropertyInfo pi in TypeItem.GetProperties())
             {
                 DataColumn dc = new DataColumn(pi.Name);
-                dc.DataType = pi.PropertyType;
+                dc.DataType = Nullable.GetUnderlyingType(pi.PropertyType) ?? pi.PropertyType;
                 dt.Columns.Add(dc);
             }
 
