@@ -90,6 +90,11 @@ namespace ELMERIA.Tests
             Assert.Contains("usuario=" + u + "\"", p.Html);
             p = admin.Post(lista, "btnBuscar", new Dictionary<string, string> { { "ddlBuscarPor", "1" }, { "txtCriterio", "nadie-" + u } });
             Assert.Contains("No existen coincidencias", p.Texto);
+
+            // More than a page: the total is that of the whole result.
+            for (int i = 0; i < 10; i++) Crear(admin, u + "-" + i, "clave123", u + i + "@busqueda.pe");
+            p = admin.Post(lista, "btnBuscar", new Dictionary<string, string> { { "ddlBuscarPor", "1" }, { "txtCriterio", u + "%" } });
+            Assert.Contains("Registros 1 a 10 de 11", Regex.Replace(p.Texto, "\\s+", " "));
         }
 
         [Fact]

@@ -60,8 +60,8 @@ public partial class Admin_UsuarioLista : System.Web.UI.Page
             }
             else
             {
-                // Items.Count is the row count of the current page only, not the whole result.
-                lblTotalRegistros.Text = dtgUsuario.Items.Count.ToString();
+                // The whole result, not the rows of this page (Items.Count).
+                lblTotalRegistros.Text = ((MembershipUserCollection)dtgUsuario.DataSource).Count.ToString();
                 // Worked example: PageSize 10 on page index 2 shows rows starting at 21; the end
                 // value adds the rows on this page, so 7 rows gives 27.
                 lblRegistroInicio.Text = ((dtgUsuario.PageSize * dtgUsuario.CurrentPageIndex) + 1).ToString();

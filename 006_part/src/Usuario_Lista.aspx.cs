@@ -43,7 +43,7 @@ public partial class Admin_UsuarioLista : System.Web.UI.Page
 			}
 			else
 			{
-				lblTotalRegistros.Text = dtgUsuario.Items.Count.ToString();
+				lblTotalRegistros.Text = ((MembershipUserCollection)dtgUsuario.DataSource).Count.ToString();
 				lblRegistroInicio.Text = (dtgUsuario.PageSize * (dtgUsuario.CurrentPageIndex) + 1).ToString();
 				lblRegistroFin.Text = (dtgUsuario.PageSize * (dtgUsuario.CurrentPageIndex) + dtgUsuario.Items.Count).ToString();
 				lblMensaje.Text = "";

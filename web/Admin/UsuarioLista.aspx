@@ -24,7 +24,7 @@
     </asp:DataGrid>
     <table id="tblFooter" runat="server">
         <tr><td>Registros <asp:Label ID="lblRegistroInicio" runat="server" /> a <asp:Label ID="lblRegistroFin" runat="server" />
-            (en esta página: <asp:Label ID="lblTotalRegistros" runat="server" />)</td></tr>
+            de <asp:Label ID="lblTotalRegistros" runat="server" /></td></tr>
     </table>
     <asp:Label ID="lblMensaje" runat="server" />
 </asp:Content>
