@@ -40,6 +40,8 @@ namespace ELMERIA.Tests
             string enlace = Enlace(n, "TesoreriaMovimientoReporte", "1_0_EstadoMensual", "2");
             Assert.Equal("TesoreriaMovimientoReporteVista.aspx?r=EstadoMensual&mi=2&mn=Gesti%c3%b3n+de+informaci%c3%b3n+territorial&a=" + TesoreriaTests.Anio + "&m=" + TesoreriaTests.Mes
                 + "&tp=act&tpn=Presupuesto+actual&te=com&ten=Comprometido", enlace);
+            Pagina selector = n.Elegir(n.Elegir(n.Get("Admin/TesoreriaMovimientoReporte.aspx"), "ddlReporte", "2_0_EstadoTrimestral"), "ddlMeta", "2");
+            Assert.Contains("&amp;t=3&amp;", n.Elegir(selector, "ddlTrimestre", "3").Html);
 
             string[] antes = Fila(n.Get("Admin/" + enlace), "Boletines informativos", "2.3.2.2.4");
             Pagina r = TesoreriaTests.Agregar(n, TesoreriaTests.Nuevo(n, "2"), "2", "4", "6", "2.3.2.2.4", "33");

@@ -75,6 +75,11 @@ public class Admin_TesoreriaMovimientoReporte : System.Web.UI.Page
         ReporteBind();
     }
 
+    protected void ddlTrimestre_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        ReporteBind();
+    }
+
     /// <summary>
     /// Rebuilt on every selection change, so the link always matches the current choices.
     /// </summary>

@@ -53,6 +53,10 @@ public partial class Admin_ResultadoReporte : System.Web.UI.Page
     {
         ReporteBind(); 
     }
+    protected void ddlTrimestre_SelectedIndexChanged(Object sender, EventArgs e)
+    {
+        ReporteBind(); 
+    }
 
     protected void ReporteBind()
     {       

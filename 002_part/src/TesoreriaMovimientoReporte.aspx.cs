@@ -55,6 +55,10 @@ public partial class Admin_TesoreriaMovimientoReporte : System.Web.UI.Page
     {
         ReporteBind(); 
     }
+    protected void ddlTrimestre_SelectedIndexChanged(Object sender, EventArgs e)
+    {
+        ReporteBind(); 
+    }
     protected void ddlTipoPresupuesto_SelectedIndexChanged(Object sender, EventArgs e)
     {
         ReporteBind();

@@ -43,6 +43,10 @@ public partial class TesoreriaMovimientoReporte : System.Web.UI.Page
     {
         ReporteBind();
     }
+    protected void ddlTrimestre_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        ReporteBind();
+    }
     /// <summary>
     /// Report values have the form "kind_id": kind 1 is monthly, kind 2 is quarterly, anything else
     /// is yearly. For example, "2_5" builds r=5 with a t parameter.

@@ -54,6 +54,11 @@ public partial class Admin_TesoreriaMovimientoReporte : System.Web.UI.Page
         ReporteBind();
     }
 
+    protected void ddlTrimestre_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        ReporteBind();
+    }
+
     protected void ReporteBind()
     {
         if (ddlReporte.SelectedIndex != 0)

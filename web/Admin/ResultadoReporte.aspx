@@ -30,7 +30,7 @@
             <asp:ListItem Value="12" Text="Diciembre" />
         </asp:DropDownList>
         <asp:Label ID="lblTrimestre" runat="server" Text="Trimestre:" Visible="false" />
-        <asp:DropDownList ID="ddlTrimestre" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlMes_SelectedIndexChanged" Visible="false">
+        <asp:DropDownList ID="ddlTrimestre" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlTrimestre_SelectedIndexChanged" Visible="false">
             <asp:ListItem Value="1" Text="Primero" />
             <asp:ListItem Value="2" Text="Segundo" />
             <asp:ListItem Value="3" Text="Tercero" />
