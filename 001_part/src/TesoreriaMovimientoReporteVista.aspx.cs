@@ -13,9 +13,20 @@ using CrystalDecisions.CrystalReports.Engine;
 
 public partial class Admin_TesoreriaMovimientoReporteVista : System.Web.UI.Page
 {
+    private ReportDocument HR = new ReportDocument();
+
     protected void Page_Load(object sender, EventArgs e)
     {
         ReporteBind();
+    }
+
+    /// <summary>
+    /// The viewer has rendered the report by now: the document is closed and released.
+    /// </summary>
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        HR.Close();
+        HR.Dispose();
     }
 
     /// <summary>
@@ -27,7 +38,6 @@ public partial class Admin_TesoreriaMovimientoReporteVista : System.Web.UI.Page
         try
         {
             DataSet ds = new DataSet();
-            ReportDocument HR = new ReportDocument();
 
             // An unlisted or missing "r" matches no case, so an empty, unloaded document reaches
             // the viewer.

@@ -11,9 +11,20 @@ using ELMERIA.LogicaNegocio;
 
 public partial class Admin_TesoreriaMovimientoReporteVista : System.Web.UI.Page
 {
+    private ReportDocument rpt = new ReportDocument();
+
     protected void Page_Load(object sender, EventArgs e)
     {
         ReporteBind();
+    }
+
+    /// <summary>
+    /// The viewer has rendered the report by now: the document is closed and released.
+    /// </summary>
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        rpt.Close();
+        rpt.Dispose();
     }
     
     private void ReporteBind()
@@ -21,7 +32,6 @@ public partial class Admin_TesoreriaMovimientoReporteVista : System.Web.UI.Page
         try
         {
             DataSet dts = new DataSet();
-            ReportDocument rpt = new ReportDocument();
 
             switch (Request.QueryString["r"])
             {

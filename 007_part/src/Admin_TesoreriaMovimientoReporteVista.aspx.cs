@@ -11,16 +11,26 @@ using ELMERIA.LogicaNegocio;
 
 public partial class Admin_TesoreriaMovimientoReporteVista : System.Web.UI.Page
 {
+    private CrystalDecisions.CrystalReports.Engine.ReportDocument _reportDocument = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+
     protected void Page_Load(object sender, EventArgs e)
     {
         ReporteBind();
+    }
+
+    /// <summary>
+    /// The viewer has rendered the report by now: the document is closed and released.
+    /// </summary>
+    protected void Page_Unload(object sender, EventArgs e)
+    {
+        _reportDocument.Close();
+        _reportDocument.Dispose();
     }
     private void ReporteBind()
     {
         try
         {
             DataSet _dsData = new DataSet();
-            CrystalDecisions.CrystalReports.Engine.ReportDocument _reportDocument =new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             
             switch (Request.QueryString["r"]) 
             {

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.IDisposable
     {
         public string Name = "";
         public DataSet DataSource;
@@ -29,6 +29,19 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void SetParameterValue(string name, object val)
         {
             Parameters.Add(new KeyValuePair<string, object>(name, val));
+        }
+
+        /// <summary>Lets go of the loaded report, its data and its parameters.</summary>
+        public void Close()
+        {
+            Name = "";
+            DataSource = null;
+            Parameters.Clear();
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
     }
 }
