@@ -14,10 +14,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public List<Actividad> SeleccionarLista(string iComponenteId)
         {
+            System.Data.IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                System.Data.IDataReader dr = dts.ExecuteReader("GP_Actividad_sel_lista", iComponenteId);
+                dr = dts.ExecuteReader("GP_Actividad_sel_lista", iComponenteId);
                 List<Actividad> lst = new List<Actividad>();
                 Actividad cls;
 
@@ -45,6 +46,11 @@ namespace ELMERIA.AccesoDato
             {
                 throw;
             }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
+            }
         }
 
         /// <summary>
@@ -52,10 +58,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public Actividad Seleccionar(int iActividadId)
         {
+            System.Data.IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                System.Data.IDataReader dr = dts.ExecuteReader("GP_Actividad_sel", iActividadId);
+                dr = dts.ExecuteReader("GP_Actividad_sel", iActividadId);
                 Actividad cls = new Actividad();
 
                 while (dr.Read())
@@ -79,6 +86,11 @@ namespace ELMERIA.AccesoDato
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
             }
         }
     }

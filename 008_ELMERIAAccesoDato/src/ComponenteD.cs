@@ -36,10 +36,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>        
         public List<Componente> SeleccionarLista(String iProyectoId)
         {
+            IDataReader rd = null;
             try
             {
                 Database bd = DatabaseFactory.CreateDatabase();
-                IDataReader rd =
+                rd =
                     bd.ExecuteReader("GP_Componente_sel_lista", iProyectoId);
                 List<Componente> clsListado = new List<Componente>();
                 Componente clsComponente;
@@ -62,16 +63,22 @@ namespace ELMERIA.AccesoDato
             {
                 throw;
             }
+            finally
+            {
+                if (rd != null)
+                    rd.Close();
+            }
         }
         /// <summary>
         /// Metodo que selecciona  Componente
         /// </summary> 
         public Componente Seleccionar(Int32 iComponenteId)
         {
+            IDataReader rd = null;
             try
             {
                 Database bd = DatabaseFactory.CreateDatabase();
-                IDataReader rd =
+                rd =
                     bd.ExecuteReader("GP_Componente_sel", iComponenteId);
                 // When no row is found, a default Componente is returned rather than null, so its
                 // id stays 0.
@@ -92,6 +99,11 @@ namespace ELMERIA.AccesoDato
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (rd != null)
+                    rd.Close();
             }
         }
     }

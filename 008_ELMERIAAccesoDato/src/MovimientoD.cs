@@ -126,10 +126,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public Movimiento Seleccionar(long iMovimientoId)
         {
+            IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                IDataReader dr = dts.ExecuteReader("GP_Movimiento_sel", iMovimientoId);
+                dr = dts.ExecuteReader("GP_Movimiento_sel", iMovimientoId);
                 Movimiento cls = new Movimiento();
 
                 while (dr.Read())
@@ -162,6 +163,11 @@ namespace ELMERIA.AccesoDato
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
             }
         }
 

@@ -14,10 +14,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public List<Proyecto> SeleccionarLista()
         {
+            System.Data.IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                System.Data.IDataReader dr = dts.ExecuteReader("GP_Proyecto_sel_lista");
+                dr = dts.ExecuteReader("GP_Proyecto_sel_lista");
                 List<Proyecto> lst = new List<Proyecto>();
                 Proyecto cls;
 
@@ -45,6 +46,11 @@ namespace ELMERIA.AccesoDato
             {
                 throw;
             }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
+            }
         }
 
         /// <summary>
@@ -53,10 +59,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public Proyecto Seleccionar(int iProyectoId)
         {
+            System.Data.IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                System.Data.IDataReader dr = dts.ExecuteReader("GP_Proyecto_sel", iProyectoId);
+                dr = dts.ExecuteReader("GP_Proyecto_sel", iProyectoId);
                 Proyecto cls = new Proyecto();
 
                 while (dr.Read())
@@ -76,6 +83,11 @@ namespace ELMERIA.AccesoDato
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
             }
         }
     }

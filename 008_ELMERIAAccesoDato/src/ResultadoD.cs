@@ -92,10 +92,11 @@ namespace ELMERIA.AccesoDato
         /// </summary>
         public Resultado Seleccionar(long iResultadoId)
         {
+            IDataReader dr = null;
             try
             {
                 Database dts = DatabaseFactory.CreateDatabase();
-                IDataReader dr = dts.ExecuteReader("GP_Resultado_sel", iResultadoId);
+                dr = dts.ExecuteReader("GP_Resultado_sel", iResultadoId);
                 Resultado cls = new Resultado();
 
                 while (dr.Read())
@@ -119,6 +120,11 @@ namespace ELMERIA.AccesoDato
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (dr != null)
+                    dr.Close();
             }
         }
 
