@@ -29,7 +29,7 @@ namespace ELMERIA.Tests
             p = n.Post(p, "btnAgregarArchivo", archivo: Tuple.Create("fulArchivoDigital", archivo, new byte[2048]));
             p = n.Post(p, "btnAgregarArchivo", archivo: Tuple.Create("fulArchivoDigital", archivo, new byte[4096]));
             p = n.Post(p, "btnRegistrar", new Dictionary<string, string> {
-                { "txtTitulo", titulo }, { "txtDescripcion", "Taller con gobiernos regionales" }, { "txtSitioWeb", "http://elmeria.local/taller" } });
+                { "txtTitulo", titulo }, { "txtDescripcion", "Taller con gobiernos regionales (asistentes < 30 y > 10)" }, { "txtSitioWeb", "http://elmeria.local/taller" } });
             Assert.Contains("Datos registrados con éxito", p.Texto);
             return long.Parse(p.Valor("hdnResultadoId"));
         }
@@ -48,6 +48,9 @@ namespace ELMERIA.Tests
             Assert.Contains(">Ana Pérez<", WebUtility.HtmlDecode(p.Html));
             Assert.Contains(">Luis Soto<", p.Html);
             Assert.True(p.Html.IndexOf(">acta-" + clave + ".pdf<") < p.Html.IndexOf(">" + segundo + "<"));
+            p = n.Post(p, "btnAgregarArchivo", archivo: Tuple.Create("fulArchivoDigital", "acta-" + clave + ".aspx", new byte[16]));
+            Assert.Contains("Tipo de archivo no permitido", p.Texto);
+            Assert.False(File.Exists(Path.Combine(Sitio.Carpeta, "UpLoad", "Resultado", "acta-" + clave + ".aspx")));
 
             string orden = Regex.Matches(p.Html, "name=\"[^\"]*(dtgArchivo\\$ctl\\d+\\$ddlOrden)\"").Cast<Match>().Last().Groups[1].Value;
             p = n.Elegir(p, orden, "1");
@@ -74,6 +77,8 @@ namespace ELMERIA.Tests
             Assert.Contains("Actividad Talleres descentralizados", ficha);
             Assert.Contains("Unidad de medida Taller", ficha);
             Assert.Contains("Título Ficha " + clave, ficha);
+            Assert.Contains("Descripción Taller con gobiernos regionales (asistentes < 30 y > 10)", ficha);
+            Assert.Contains("href=\"http://elmeria.local/taller\"", pagina.Html);
             Assert.Contains("Año - mes " + TesoreriaTests.Anio + " - " + TesoreriaTests.Mes, ficha);
             Assert.Contains("Ana Pérez Expositor", ficha);
             Assert.Contains("Luis Soto Participante", ficha);

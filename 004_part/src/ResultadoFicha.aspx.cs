@@ -43,9 +43,10 @@ public partial class Admin_ResultadoFicha : System.Web.UI.Page
             lblTitulo.Text = HttpUtility.HtmlEncode(resultado.vTitulo);
             lblFecha.Text = Funciones.FechaMostrar(resultado.vFecha);
             lblAnioMes.Text = resultado.iAnio + " - " + resultado.vMes;
-            lblDescripcion.Text = resultado.tDescripcion;
-            hplSitioWeb.Text = resultado.vSitioWeb;
-            hplSitioWeb.NavigateUrl = resultado.vSitioWeb;
+            lblDescripcion.Text = HttpUtility.HtmlEncode(resultado.tDescripcion);
+            hplSitioWeb.Text = HttpUtility.HtmlEncode(resultado.vSitioWeb);
+            if (resultado.vSitioWeb.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || resultado.vSitioWeb.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                hplSitioWeb.NavigateUrl = resultado.vSitioWeb;
         }
         catch
         {

@@ -13,8 +13,10 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 		Politicas.Establecer(Page);
 		if (!IsPostBack)
 		{
-			Session["dtResultadoParticipante" + hdnResultadoId.Value] = null;
-			Session["dtResultadoArchivo" + hdnResultadoId.Value] = null;
+			// Each page keeps its tables under its own key, so two pages of one session don't mix.
+			ViewState["Clave"] = Guid.NewGuid().ToString("N");
+			Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]] = null;
+			Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]] = null;
             ddlMetaBind();
             SaldoResultadoBin();
 			
@@ -30,9 +32,9 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 			{
 				hdnResultadoId.Value = "0";
 				DataTable dtResultadoParticipante = new dtsResultadoParticipante.ParticipanteDataTable();
-				Session["dtResultadoParticipante" + hdnResultadoId.Value] = dtResultadoParticipante;
+				Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]] = dtResultadoParticipante;
 				DataTable dtResultadoArchivo = new dtsResultadoArchivo.ArchivoDataTable();
-				Session["dtResultadoArchivo" + hdnResultadoId.Value] = dtResultadoArchivo;
+				Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]] = dtResultadoArchivo;
 			}
         }
     }
@@ -121,11 +123,11 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 			Resultado oResultado = new ResultadoL().Seleccionar(int.Parse(hdnResultadoId.Value));
 			
 			DataTable dtResultadoParticipante = new ResultadoParticipanteL().SeleccionarLista(long.Parse(hdnResultadoId.Value));
-			Session["dtResultadoParticipante" + hdnResultadoId.Value] = dtResultadoParticipante;
+			Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]] = dtResultadoParticipante;
 			dtgParticipanteBind();
 
             DataTable dtResultadoArchivo = new ResultadoArchivoL().SeleccionarLista(long.Parse(hdnResultadoId.Value));
-            Session["dtResultadoArchivo" + hdnResultadoId.Value] = dtResultadoArchivo;
+            Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]] = dtResultadoArchivo;
             hdnArchivoTotal.Value = (dtResultadoArchivo.Rows.Count - 1).ToString();
             dtgArchivoBind();
             hdnArchivoTotal.Value = dtgArchivo.Items.Count.ToString();
@@ -162,7 +164,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 	{
 		try
 		{
-			DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value];
+			DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]];
 			DataView dv = dtResultadoParticipante.DefaultView;
 			dtgParticipante.DataSource = dv;
 			dtgParticipante.DataBind();
@@ -184,7 +186,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 
 	{
 
-		DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value];
+		DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]];
 		string  vNombre = txtNombre.Text.Trim();
 		string  vTipo = ddlTipoParticipante.Text;
 		DataRow drResultadoParticipante = dtResultadoParticipante.NewRow();		
@@ -199,7 +201,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 	{
 		string  vNombre = dtgParticipante.Items[(int)e.Item.ItemIndex].Cells[0].Text;
 		string  vTipo = dtgParticipante.Items[(int)e.Item.ItemIndex].Cells[1].Text;
-		DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value];
+		DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]];
 		dtResultadoParticipante.Select("vNombre LIKE '" + vNombre.Replace("'", "''") + "' AND vTipo LIKE '" + vTipo.Replace("'", "''") + "'")[0].Delete();
 		
 		dtgParticipanteBind();
@@ -208,7 +210,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     {
         try
         {
-            DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+            DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
             DataView dv = dtResultadoArchivo.DefaultView;
             dv.Sort = "iOrden asc";
 			dtgArchivo.DataSource = dv;
@@ -241,7 +243,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     }
 	protected void btnAgregarArchivo_Click(object sender, EventArgs e) 
     {
-		DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+		DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
     	int iOrden = int.Parse(hdnArchivoTotal.Value) + 1;
 		string  vArchivo = "";
 		string  vTamanio = "";
@@ -249,6 +251,11 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 		string  vUbicacionFisica = "";
 		if (fulArchivoDigital.HasFile)
 		{
+            if (!Funciones.ArchivoPermitido(fulArchivoDigital.FileName))
+            {
+                lblMensaje.Text = "Tipo de archivo no permitido";
+                return;
+            }
             int vTamanioInt = fulArchivoDigital.PostedFile.ContentLength / 1024;
 		    vTamanio = vTamanioInt.ToString() + " KB";
             vArchivo = fulArchivoDigital.FileName;
@@ -288,7 +295,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     protected void dtgArchivo_DeleteCommand(object sender, System.Web.UI.WebControls.DataGridCommandEventArgs e) 
     {
         int iOrden = int.Parse(dtgArchivo.Items[(int)e.Item.ItemIndex].Cells[0].Text);
-		DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+		DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
 		dtResultadoArchivo.Select("iOrden = " + iOrden)[0].Delete();
 		foreach (DataRow dr in dtResultadoArchivo.Rows)
         {
@@ -297,7 +304,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
                 dr["iOrden"] = Convert.ToInt16(dr["iOrden"]) - 1;
             }
         }
-        hdnArchivoTotal.Value = (dtResultadoArchivo.Rows.Count - 1).ToString();
+        hdnArchivoTotal.Value = (dtResultadoArchivo.DefaultView.Count - 1).ToString();
         dtgArchivoBind();
         hdnArchivoTotal.Value = dtgArchivo.Items.Count.ToString();
     }
@@ -305,7 +312,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     {   
         System.Web.UI.WebControls.DropDownList cbo = (System.Web.UI.WebControls.DropDownList)sender;
         int iOrden = int.Parse(((System.Web.UI.WebControls.DataGridItem)cbo.NamingContainer).Cells[0].Text);
-        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
         foreach (DataRow dr in dtResultadoArchivo.Rows)
         {
             if (dr.RowState != DataRowState.Deleted)
@@ -330,7 +337,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
                 }
             }
         }
-        hdnArchivoTotal.Value = (dtResultadoArchivo.Rows.Count - 1).ToString();
+        hdnArchivoTotal.Value = (dtResultadoArchivo.DefaultView.Count - 1).ToString();
         dtgArchivoBind();
         hdnArchivoTotal.Value = dtgArchivo.Items.Count.ToString();
     }
@@ -338,7 +345,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     {  
         System.Web.UI.WebControls.TextBox txt = (System.Web.UI.WebControls.TextBox)sender;
         int iOrden = int.Parse(((System.Web.UI.WebControls.DataGridItem)txt.NamingContainer).Cells[0].Text);
-        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
         foreach (DataRow dr in dtResultadoArchivo.Rows)
         {
             if (dr.RowState != DataRowState.Deleted && Convert.ToInt16(dr["iOrden"]) == iOrden)
@@ -352,7 +359,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     {
         System.Web.UI.WebControls.TextBox txt = (System.Web.UI.WebControls.TextBox)sender;
         int iOrden = int.Parse(((System.Web.UI.WebControls.DataGridItem)txt.NamingContainer).Cells[0].Text);
-        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value];
+        DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
         foreach (DataRow dr in dtResultadoArchivo.Rows)
         {
             if (dr.RowState != DataRowState.Deleted && Convert.ToInt16(dr["iOrden"]) == iOrden)
@@ -375,9 +382,10 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
         oResultado.iActividadId = int.Parse(ddlActividad.SelectedValue);
 		oResultado.iEstado = 1;
 
-		oResultado.iResultadoId = new ResultadoL().Insertar(oResultado, (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value],(DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value], User.Identity.Name);
+		oResultado.iResultadoId = new ResultadoL().Insertar(oResultado, (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]],(DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]], User.Identity.Name);
+		Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]] = null;
+		Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]] = null;
 		hdnResultadoId.Value = oResultado.iResultadoId.ToString();
-		Session["dt" + hdnResultadoId.Value] = null;
 		MostrarResultado();
 		lblMensaje.Text = "Datos registrados con éxito";
 	}
@@ -392,7 +400,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 		oResultado.vSitioWeb = txtSitioWeb.Text;
         oResultado.vTitulo = txtTitulo.Text;
         oResultado.iActividadId = int.Parse(ddlActividad.SelectedValue);
-		new ResultadoL().Actualizar(oResultado, (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value],(DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value], User.Identity.Name);
+		new ResultadoL().Actualizar(oResultado, (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]],(DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]], User.Identity.Name);
 		MostrarResultado();
 		lblMensaje.Text = "Datos modificados con éxito";
 	}

@@ -114,13 +114,6 @@ namespace ELMERIA.LogicaNegocio
 
                         dResultadoArchivo.Insertar(dTransaccion.Transaccion, clsResultadoArchivo);
                     }
-                    else
-                    {
-                        string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Resultado\\";
-
-                        if (File.Exists(fsServer + dr["vArchivo", DataRowVersion.Original].ToString()))
-                            File.Delete(fsServer + dr["vArchivo", DataRowVersion.Original].ToString());
-                    }
                 }
                 
                 dResultado.Actualizar(dTransaccion.Transaccion, clsResultado);
@@ -128,6 +121,18 @@ namespace ELMERIA.LogicaNegocio
                 dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Resultado", "Actualizar", clsResultado.iResultadoId);
                 
                 dTransaccion.Commit();
+
+                // The files of removed rows are deleted only once the change is committed.
+                foreach (DataRow dr in dtArchivo.Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted)
+                    {
+                        string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Resultado\\";
+
+                        if (File.Exists(fsServer + dr["vArchivo", DataRowVersion.Original].ToString()))
+                            File.Delete(fsServer + dr["vArchivo", DataRowVersion.Original].ToString());
+                    }
+                }
             }
             catch
             {

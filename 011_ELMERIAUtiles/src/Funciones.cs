@@ -108,5 +108,15 @@ namespace ELMERIA.Utiles
                                   "Plan de trabajo","Publicación", "Taller"};
             return (arrMedida[iUnidadMedida]);
         }
+        /// <summary>
+        /// Whether an uploaded file may be kept in the site's folders: document, image and archive
+        /// types only, never a page, handler or script that the server or the browser would run.
+        /// </summary>
+        public static bool ArchivoPermitido(string vArchivo)
+        {
+            string[] arrExtension = {"pdf", "doc", "docx", "xls", "xlsx", "ppt", "pptx", "odt", "ods", "odp", "rtf", "txt",
+                                     "jpg", "jpeg", "png", "gif", "bmp", "tif", "tiff", "zip", "rar"};
+            return arrExtension.Contains(vArchivo.Substring(vArchivo.LastIndexOf(".") + 1).ToLower());
+        }
     }
 }
