@@ -79,6 +79,30 @@ namespace ELMERIA.Tests
         }
 
         [Fact]
+        public void Dos_movimientos_nuevos_en_una_sesion_guardan_cada_uno_sus_lineas()
+        {
+            var n = Navegador.Ingresar("admin", "admin123");
+            Pagina a = Nuevo(n, "1");
+            Pagina b = Nuevo(n, "1");
+            a = Agregar(n, a, "1", "1", "1", "2.3.1.5.1", "12");
+            b = Agregar(n, b, "1", "1", "1", "2.3.2.1.2", "7");
+            long id = Id(Registrar(n, a, "Pestaña A", "1"));
+            Assert.Equal("2.3.1.5.1 12.00", Bd.Escalar("SELECT GROUP_CONCAT(CONCAT(vPartidaId, ' ', dMonto)) FROM MovimientoActividadPartida WHERE iMovimientoId = @p0", id));
+        }
+
+        [Fact]
+        public void Archivo_que_el_servidor_ejecutaria_no_se_guarda()
+        {
+            var n = Navegador.Ingresar("admin", "admin123");
+            string concepto = "Recibo " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Pagina p = Agregar(n, Nuevo(n, "1"), "1", "1", "1", "2.3.1.5.1", "5");
+            p = Registrar(n, p, concepto, "1", Tuple.Create("fulArchivoDigital", "recibo.aspx", new byte[] { 114, 101, 99, 105, 98, 111 }));
+            Assert.Contains("Tipo de archivo no permitido", p.Texto);
+            Assert.Equal(0L, Bd.Escalar("SELECT COUNT(*) FROM Movimiento WHERE tConcepto = @p0", concepto));
+            Assert.Empty(Directory.GetFiles(Path.Combine(Sitio.Carpeta, "UpLoad", "Movimiento"), "*.aspx"));
+        }
+
+        [Fact]
         public void Encargo_se_guarda_negativo_con_su_numero()
         {
             var n = Navegador.Ingresar("admin", "admin123");
@@ -140,6 +164,21 @@ namespace ELMERIA.Tests
                 { "hdnMovimientoId_", b.ToString() }, { "ddlEstadoDGA_", "2" }, { "ddlAnio_", Anio }, { "ddlMes_", "01" } });
             Assert.Contains("Ejecutado 01/" + Anio, Fila(lista, clave + " B").Replace("</td><td>", " "));
             Assert.Equal("2 " + Anio + " 01", Bd.Escalar("SELECT CONCAT(iEstadoDGA, ' ', iAnioGirado, ' ', vMesGirado) FROM Movimiento WHERE iMovimientoId = @p0", b));
+        }
+
+        [Fact]
+        public void Anular_la_unica_fila_de_la_ultima_pagina_de_habilitados()
+        {
+            var n = Navegador.Ingresar("admin", "admin123");
+            string clave = "Pagina " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            for (int i = 0; i < 11; i++)
+                Registrar(n, Agregar(n, Nuevo(n, "2"), "2", "4", "6", "2.3.2.2.4", "1"), clave + " " + i, "2");
+            Pagina lista = n.Get("Admin/TesoreriaMovimientoLista.aspx");
+            lista = n.Post(lista, "btnBuscar", new Dictionary<string, string> { { "txtConcepto", clave }, { "ddlEstado", "1" } });
+            lista = n.PostBack(lista, Regex.Match(lista.Html, "__doPostBack\\(&#39;([^&]*dtgMovimiento[^&]*)&#39;,&#39;&#39;\\)\">2<").Groups[1].Value);
+            lista = n.PostBack(lista, Accion(Fila(lista, clave + " 0"), "imgEstado"));
+            Assert.Contains("Se Anulo el movimiento N°", lista.Texto);
+            Assert.Contains("Registros 1 a 10 de 10", Regex.Replace(lista.Texto, "\\s+", " "));
         }
 
         [Fact]

@@ -99,13 +99,15 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
 
     protected void ddlMeta_SelectedIndexChanged(object sender, EventArgs e)
     {
-        // Choosing a goal reloads components and resets activities, since the old activities
-        // belonged to another component.
+        // Choosing a goal reloads components and resets activities and budget lines, since the old
+        // activities belonged to another component.
         if (ddlMeta.SelectedValue != "0")
         {
             ddlComponenteBind();
             ddlActividad.Items.Clear();
             ddlActividad.Items.Insert(0, new ListItem("-- Todos --", "0"));
+
+            ddlPartidaBind();
         }
         else
         {
@@ -124,6 +126,8 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
         if (ddlComponente.SelectedValue != "0")
         {
             ddlActividadBind();
+
+            ddlPartidaBind();
         }
         else
         {
@@ -282,6 +286,8 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
             obj.iEstado = (Estado == 1) ? 2 : 1;
 
             new MovimientoL().ActualizarEstado(obj,User.Identity.Name);
+            // As in Eliminar: in a list filtered by state the row leaves, and its page may go too.
+            dtgMovimiento.CurrentPageIndex = 0;
             dtgMovimientoBind();
             lblMensaje.Text = (Estado == 1) ? "Se Anulo el movimiento N°" : "Se Habilito el movimiento N°";
             lblMensaje.Text = lblMensaje.Text + Funciones.CorrelativoFormato(obj.iMovimientoId.ToString());
@@ -366,6 +372,7 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
             obj.iAnioGirado = obj.iAnio;
             obj.vMesGirado = obj.vMes;
             new MovimientoL().ActualizarAnioMes(obj, User.Identity.Name);
+            dtgMovimiento.CurrentPageIndex = 0;
             dtgMovimientoBind();
 
             lblMensaje.Text = "Se Modificó el Estado en la DGA del movimiento N° " + Funciones.CorrelativoFormato(obj.iMovimientoId.ToString());

@@ -18,13 +18,15 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         ELMERIA.Utiles.Politicas.Establecer(this);
         if (!this.IsPostBack)
         {
-            Session["dt" + hdnMovimientoId.Value] = null;
+            // Each page keeps its lines under its own key, so two pages of one session don't mix.
+            ViewState["Clave"] = Guid.NewGuid().ToString("N");
+            Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]] = null;
 
             ddlMetaBind();
-            SaldoBin();
 
             txtFecha.Text = ELMERIA.Utiles.Funciones.FechaActualMostrar();
             ddlMes.SelectedValue = txtFecha.Text.Substring(3, 2);
+            SaldoBin();
 
             if (Request.QueryString["MovimientoId"] != null)
             {
@@ -36,7 +38,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
                 hdnMovimientoId.Value = "0";
                 DataTable dt = new DataTable();
                 dt = CrearDataTable();
-                Session["dt" + hdnMovimientoId.Value] = dt;
+                Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]] = dt;
             }
         }
     }
@@ -278,7 +280,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
 
             MovimientoActividadPartidaL binMAP = new MovimientoActividadPartidaL();
             DataTable dt = binMAP.SeleccionarLista(long.Parse(hdnMovimientoId.Value));
-            Session["dt" + hdnMovimientoId.Value] = dt;
+            Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]] = dt;
             dtgPartidaBind();
 
             hdnMovimientoId.Value = obj.iMovimientoId.ToString();
@@ -350,11 +352,11 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         obj.iEstado = 1;
 
         MovimientoL bin = new MovimientoL();
-        obj.iMovimientoId = bin.Insertar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, User.Identity.Name, 0);
+        obj.iMovimientoId = bin.Insertar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]], fulArchivoDigital, User.Identity.Name, 0);
         #endregion
 
+        Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]] = null;
         hdnMovimientoId.Value = obj.iMovimientoId.ToString();
-        Session["dt" + hdnMovimientoId.Value] = null;
 
         MostrarMovimiento();
         lblMensaje.Text = "Datos registrados con éxito";
@@ -379,7 +381,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         obj.iDestinatario = int.Parse(ddlDestinatario.SelectedValue);
 
         MovimientoL bin = new MovimientoL();
-        bin.Actualizar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value], fulArchivoDigital, chkArchivoQuitar, User.Identity.Name, 0);
+        bin.Actualizar(obj, (DataTable)Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]], fulArchivoDigital, chkArchivoQuitar, User.Identity.Name, 0);
         #endregion
 
         MostrarMovimiento();
@@ -420,7 +422,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
     {
         try
         {
-            DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value];
+            DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]];
 
             dtgPartida.DataSource = dt.DefaultView;
             dtgPartida.DataBind();
@@ -449,7 +451,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
     }
     protected void btnAgregar_Click(object sender, EventArgs e)
     {
-        DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value];
+        DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]];
 
         DataRow[] foundRow;
         foundRow = dt.Select("iActividadId = " + ddlActividad.SelectedValue + " AND vPartidaId LIKE '" + ddlPartida.SelectedValue + "'");
@@ -470,7 +472,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
         string iActividadId = dtgPartida.Items[e.Item.ItemIndex].Cells[4].Text;
         string vPartidaId = dtgPartida.Items[e.Item.ItemIndex].Cells[6].Text;
 
-        DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value];
+        DataTable dt = (DataTable)Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]];
 
         DataRow[] foundRow;
         foundRow = dt.Select("iActividadId = " + iActividadId + " AND vPartidaId LIKE '" + vPartidaId + "'");

@@ -6,6 +6,7 @@ using System.Data;
 
 using ELMERIA.EntidadLogica;
 using ELMERIA.AccesoDato;
+using ELMERIA.Utiles;
 
 namespace ELMERIA.LogicaNegocio
 {
@@ -14,6 +15,7 @@ namespace ELMERIA.LogicaNegocio
         public long Insertar(Movimiento clsMovimiento, DataTable dt, FileUpload ful, string sUsuarioId, int iTipoRegistro)
         {
             TransaccionD dTransaccion = new TransaccionD();
+            string fsServer = "";
 
             try
             {
@@ -41,11 +43,13 @@ namespace ELMERIA.LogicaNegocio
 
                 if (ful.HasFile)
                 {
+                    if (!Funciones.ArchivoPermitido(ful.FileName))
+                        throw new ArgumentException("Tipo de archivo no permitido: " + ful.FileName);
                     clsMovimiento.vArchivoDigital = clsMovimiento.iMovimientoId.ToString() + "." +
                                                     ful.FileName.Substring(ful.FileName.LastIndexOf(".") + 1, ful.FileName.Length - (ful.FileName.LastIndexOf(".") + 1));
                     clsMovimiento.iArchivoDigitalTamanio = ful.PostedFile.ContentLength;
 
-                    string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\" + clsMovimiento.vArchivoDigital;
+                    fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\" + clsMovimiento.vArchivoDigital;
                     ful.SaveAs(fsServer);
                 }
 
@@ -63,6 +67,8 @@ namespace ELMERIA.LogicaNegocio
             catch
             {
                 dTransaccion.Rollback();
+                if (File.Exists(fsServer))
+                    File.Delete(fsServer);
                 throw;
             }
         }
@@ -70,6 +76,7 @@ namespace ELMERIA.LogicaNegocio
         public void Actualizar(Movimiento clsMovimiento, DataTable dt, FileUpload ful, CheckBox chk, string sUsuarioId, int iTipoRegistro)
         {
             TransaccionD dTransaccion = new TransaccionD();
+            string vArchivoAnterior = clsMovimiento.vArchivoDigital;
 
             try
             {
@@ -99,13 +106,8 @@ namespace ELMERIA.LogicaNegocio
                     }
                 }
 
-                if (chk.Visible = chk.Checked)
+                if (chk.Visible && chk.Checked)
                 {
-                    string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\";
-
-                    if (File.Exists(fsServer + clsMovimiento.vArchivoDigital))
-                        File.Delete(fsServer + clsMovimiento.vArchivoDigital);
-
                     clsMovimiento.vArchivoDigital = "";
                     clsMovimiento.iArchivoDigitalTamanio = 0;
                 }
@@ -113,10 +115,9 @@ namespace ELMERIA.LogicaNegocio
                 {
                     if (ful.HasFile)
                     {
+                        if (!Funciones.ArchivoPermitido(ful.FileName))
+                            throw new ArgumentException("Tipo de archivo no permitido: " + ful.FileName);
                         string fsServer = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\";
-
-                        if (File.Exists(fsServer + clsMovimiento.vArchivoDigital))
-                            File.Delete(fsServer + clsMovimiento.vArchivoDigital);
 
                         clsMovimiento.vArchivoDigital = clsMovimiento.iMovimientoId.ToString() + "." +
                         ful.FileName.Substring(ful.FileName.LastIndexOf(".") + 1, ful.FileName.Length - (ful.FileName.LastIndexOf(".") + 1));
@@ -134,10 +135,19 @@ namespace ELMERIA.LogicaNegocio
                     dBitacora.Insertar(dTransaccion.Transaccion, sUsuarioId, "Movimiento", "Actualizar sin validación de saldos", clsMovimiento.iMovimientoId);
 
                 dTransaccion.Commit();
+
+                // The removed or replaced file is deleted only once the change is committed; a
+                // new file of the same name has already taken its place.
+                string fsAnterior = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\" + vArchivoAnterior;
+                if (vArchivoAnterior != clsMovimiento.vArchivoDigital && File.Exists(fsAnterior))
+                    File.Delete(fsAnterior);
             }
             catch
             {
                 dTransaccion.Rollback();
+                string fsNuevo = AppDomain.CurrentDomain.BaseDirectory + "\\UpLoad\\Movimiento\\" + clsMovimiento.vArchivoDigital;
+                if (clsMovimiento.vArchivoDigital != vArchivoAnterior && File.Exists(fsNuevo))
+                    File.Delete(fsNuevo);
                 throw;
             }
         }
