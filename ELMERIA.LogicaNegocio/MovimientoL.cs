@@ -23,7 +23,7 @@ namespace ELMERIA.LogicaNegocio
                 MovimientoActividadPartidaD dMovimientoActividadPartida = new MovimientoActividadPartidaD();
                 BitacoraD dBitacora = new BitacoraD();
 
-                clsMovimiento.iMovimientoId = (long)dMovimiento.Insertar(dTransaccion.Transaccion, clsMovimiento);
+                clsMovimiento.iMovimientoId = dMovimiento.Insertar(dTransaccion.Transaccion, clsMovimiento);
 
                 MovimientoActividadPartida clsMovimientoActividadPartida;
 

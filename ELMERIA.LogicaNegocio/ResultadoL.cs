@@ -20,7 +20,7 @@ namespace ELMERIA.LogicaNegocio
                 ResultadoArchivoD dResultadoArchivo = new ResultadoArchivoD();
                 BitacoraD dBitacora = new BitacoraD();
                 
-                clsResultado.iResultadoId = (long)dResultado.Insertar(dTransaccion.Transaccion, clsResultado);
+                clsResultado.iResultadoId = dResultado.Insertar(dTransaccion.Transaccion, clsResultado);
 
                 foreach (DataRow dr in dtParticipante.Rows)
                 {

@@ -199,8 +199,8 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
 	}
 	protected void dtgParticipante_DeleteCommand(object sender, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 	{
-		string  vNombre = dtgParticipante.Items[(int)e.Item.ItemIndex].Cells[0].Text;
-		string  vTipo = dtgParticipante.Items[(int)e.Item.ItemIndex].Cells[1].Text;
+		string  vNombre = dtgParticipante.Items[e.Item.ItemIndex].Cells[0].Text;
+		string  vTipo = dtgParticipante.Items[e.Item.ItemIndex].Cells[1].Text;
 		DataTable dtResultadoParticipante = (DataTable)Session["dtResultadoParticipante" + hdnResultadoId.Value + ViewState["Clave"]];
 		dtResultadoParticipante.Select("vNombre LIKE '" + vNombre.Replace("'", "''") + "' AND vTipo LIKE '" + vTipo.Replace("'", "''") + "'")[0].Delete();
 		
@@ -294,7 +294,7 @@ public partial class Admin_ResultadoRegistro : System.Web.UI.Page
     }
     protected void dtgArchivo_DeleteCommand(object sender, System.Web.UI.WebControls.DataGridCommandEventArgs e) 
     {
-        int iOrden = int.Parse(dtgArchivo.Items[(int)e.Item.ItemIndex].Cells[0].Text);
+        int iOrden = int.Parse(dtgArchivo.Items[e.Item.ItemIndex].Cells[0].Text);
 		DataTable dtResultadoArchivo = (DataTable)Session["dtResultadoArchivo" + hdnResultadoId.Value + ViewState["Clave"]];
 		dtResultadoArchivo.Select("iOrden = " + iOrden)[0].Delete();
 		foreach (DataRow dr in dtResultadoArchivo.Rows)

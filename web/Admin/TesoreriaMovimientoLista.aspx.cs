@@ -154,10 +154,10 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
     {
         try
         {
-            MovimientoL obj_ = new MovimientoL();
+            MovimientoL bin = new MovimientoL();
             // Filters come from the hidden fields set by btnBuscar_Click, not from the live
             // controls, so paging and sorting keep the last search.
-            DataTable dataTable = obj_.SeleccionarLista(hdnMovimientoId.Value.Trim(), hdnTipo.Value, hdnAnio.Value, hdnMes.Value, "0", "0", hdnMeta.Value, hdnComponente.Value, hdnActividad.Value, hdnPartida.Value, hdnConcepto.Value.Trim(), hdnProveedor.Value.Trim(), hdnFechaI.Value, hdnFechaF.Value, hdnComprobante.Value, hdnPlantillaMemo.Value, hdnEstado.Value, hdnEstadoDGA.Value);
+            DataTable dataTable = bin.SeleccionarLista(hdnMovimientoId.Value.Trim(), hdnTipo.Value, hdnAnio.Value, hdnMes.Value, "0", "0", hdnMeta.Value, hdnComponente.Value, hdnActividad.Value, hdnPartida.Value, hdnConcepto.Value.Trim(), hdnProveedor.Value.Trim(), hdnFechaI.Value, hdnFechaF.Value, hdnComprobante.Value, hdnPlantillaMemo.Value, hdnEstado.Value, hdnEstadoDGA.Value);
             DataView dataView = dataTable.DefaultView;
             // The direction is used as stored; the initial "Desc" and the toggled "asc"/"desc" are
             // both accepted by DataView.Sort.
@@ -189,8 +189,8 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
 
                 // Column visibility depends on the role picked in the master page; the indexes
                 // follow the grid's column order in the markup.
-                DropDownList obj = (DropDownList)Master.FindControl("ddlRol");
-                if (obj.SelectedValue.ToLower() == "" || obj.SelectedValue.ToLower() == "dga:logístico" || obj.SelectedValue.ToLower() == "dga:tesorero" || obj.SelectedValue.ToLower() == "invitado")
+                DropDownList ddlRol = (DropDownList)Master.FindControl("ddlRol");
+                if (ddlRol.SelectedValue.ToLower() == "" || ddlRol.SelectedValue.ToLower() == "dga:logístico" || ddlRol.SelectedValue.ToLower() == "dga:tesorero" || ddlRol.SelectedValue.ToLower() == "invitado")
                 {
                     dtgMovimiento.Columns[14].Visible = false;
                     dtgMovimiento.Columns[13].Visible = true;
@@ -198,7 +198,7 @@ public partial class Admin_TesoreriaMovimientoLista : System.Web.UI.Page
                     dtgMovimiento.Columns[11].Visible = false;
                     // An empty role or "invitado" also hides column 3, on top of the columns
                     // hidden above.
-                    if (obj.SelectedValue.ToLower() == "" || obj.SelectedValue.ToLower() == "invitado")
+                    if (ddlRol.SelectedValue.ToLower() == "" || ddlRol.SelectedValue.ToLower() == "invitado")
                     {
                         dtgMovimiento.Columns[3].Visible = false;
                     }

@@ -51,7 +51,6 @@ public partial class Admin_TesoreriaMovimientoMemo : System.Web.UI.Page
                 doc.XmlResolver = null;
                 doc.Load(AppDomain.CurrentDomain.BaseDirectory + "\\DataXML\\Destinatario.xml");
                 XmlNodeList nodes = doc.SelectNodes("//destinatario");
-                PlantillaMemo memo = new PlantillaMemo();
                 foreach (XmlNode node in nodes)
                 {
                     if (node.Attributes[0].InnerText == movimiento.iDestinatario.ToString())

@@ -36,8 +36,7 @@ public partial class Admin_TesoreriaMovimientoRegistro : System.Web.UI.Page
             else
             {
                 hdnMovimientoId.Value = "0";
-                DataTable dt = new DataTable();
-                dt = CrearDataTable();
+                DataTable dt = CrearDataTable();
                 Session["dt" + hdnMovimientoId.Value + ViewState["Clave"]] = dt;
             }
         }
