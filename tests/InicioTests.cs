@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Jobs 1, 3 and 16: sign-in, the master page's role menu, the exception policy.</summary>
+    /// <summary>Sign-in, the master page's role menu, the exception policy.</summary>
     public class InicioTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Job 12 and the yearly status of job 17: the treasury report selector, its view, ReporteL.</summary>
+    /// <summary>The treasury report selector, its view, and ReporteL's yearly status.</summary>
     public class ReporteTests
     {
         /// <summary>The cells of the view's row for an activity and budget line.</summary>

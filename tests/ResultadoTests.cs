@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Jobs 13, 14, 15 and the results part of job 17.</summary>
+    /// <summary>Results: registration, record card, physical progress reports, and ResultadoL's list and state.</summary>
     public class ResultadoTests
     {
         /// <summary>A result of the activity "Talleres descentralizados" with two participants and two files of one name.</summary>

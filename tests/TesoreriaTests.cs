@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Jobs 9, 10 and 11: register and modify a movement, the list and its actions, the memo.</summary>
+    /// <summary>Register and modify a movement, the list and its actions, the memo.</summary>
     public class TesoreriaTests
     {
         public static readonly string Anio = DateTime.Now.Year.ToString();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Jobs 2, 4 to 8: recovery, list and search, create, edit, my data, change password.</summary>
+    /// <summary>Users: recovery, list and search, create, edit, my data, change password.</summary>
     public class UsuarioTests
     {
         public static string Nuevo(string prefijo)

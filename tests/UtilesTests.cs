@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ELMERIA.Tests
 {
-    /// <summary>Job 17's Converter and PartidaL, and the date and number formats the pages rest on.</summary>
+    /// <summary>Converter and PartidaL, and the date and number formats the pages rest on.</summary>
     public class UtilesTests
     {
         [Fact]
