@@ -29,9 +29,7 @@ public partial class Admin_TesoreriaMovimientoReporte : System.Web.UI.Page
     }
     protected void ddlMetaBind()
     {
-        ProyectoL ProyectoId = new ProyectoL();
-
-        ddlMeta.DataSource = ProyectoId.SeleccionarLista();
+        ddlMeta.DataSource = new ProyectoL().SeleccionarLista();
         ddlMeta.DataValueField = "iProyectoId";
         ddlMeta.DataTextField = "vNombre";
         ddlMeta.DataBind();
